@@ -563,7 +563,7 @@ public class CAvatarManager
         }
         else
         {
-            CResourceManager.priority priority = pData.isMyself? CResourceManager.priority.player : CResourceManager.priority.npc ;
+            CResourceManager.priority priority = pData.isMyself? CResourceManager.priority.mySelf : CResourceManager.priority.other ;
             CResourceManager.GetInstance().LoadAsyn(pData.assetPath, new EVENT_ELEMENT(LoadFinish), priority, pData);
         }
     }

@@ -77,7 +77,7 @@ public class CAvatarPartAssemble : MonoBehaviour {
             return;
         }
 
-        CResourceManager.GetInstance().LoadAsyn(key, OnAssestLoadedCallBack, CResourceManager.priority.middle
+        CResourceManager.GetInstance().LoadAsyn(key, OnAssestLoadedCallBack, CResourceManager.priority.avatar
             ,new List<string>(){pPart ,key}, false);
     }
 

@@ -105,7 +105,7 @@ public class CJoySystem : MonoBehaviour
 		else if(!isReset)
 		{
 			ReSet();
-			CMonUIManager.getInstance().sendEvent("JOY_STOP");
+			CMonUIManager.getInstance().sendEvent("JOY_STOP", gameObject, string.Empty, gameObject.name);
 		}
 	}
 	

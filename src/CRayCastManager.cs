@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public delegate void EVENT_ELEMENT(object obj = null);
+public delegate void EVENT_VOID();
 
 public class CRayCastManager : MonoBehaviour
 {

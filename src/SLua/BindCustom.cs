@@ -10,7 +10,6 @@ namespace SLua {
 			// Each reg entry builds the script-side table for one type; a type missing from this
 			// list cannot be used from Lua even when its binding class exists.
 			Action<IntPtr>[] list= {
-				Lua_CAnimationUnit.reg,
 				Lua_CAvatar.reg,
 				Lua_CAvatarAnimation.reg,
 				Lua_CAvatarInitData.reg,
@@ -20,7 +19,6 @@ namespace SLua {
 				Lua_CCamEffectMgr.reg,
 				Lua_CVibrateInfo.reg,
 				Lua_CCameraControl.reg,
-				Lua_CamPathTween.reg,
 				Lua_CEController.reg,
 				Lua_CAnimTimer.reg,
 				Lua_CClipEvent_ClipSata.reg,
@@ -71,10 +69,7 @@ namespace SLua {
 				Lua_CFloatDamage.reg,
 				Lua_CLabelTween.reg,
 				Lua_CShakeWin.reg,
-				Lua_CSliderTween.reg,
-				Lua_CVipUI.reg,
 				Lua_Bezier.reg,
-				Lua_CDragRotate.reg,
 				Lua_CEfxOnUISet.reg,
 				Lua_CGray.reg,
 				Lua_CMathX.reg,

@@ -1,0 +1,64 @@
+using System;
+using SLua;
+public class Lua_UIProgressBar : LuaObject {
+	public Lua_UIProgressBar() {
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int get_onChange(IntPtr l) {
+		try {
+			UIProgressBar self=(UIProgressBar)checkSelf(l);
+			pushValue(l,true);
+			pushValue(l,self.onChange);
+			return 2;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int set_onChange(IntPtr l) {
+		try {
+			UIProgressBar self=(UIProgressBar)checkSelf(l);
+			System.Collections.Generic.List<EventDelegate> v;
+			checkType(l,2,out v);
+			self.onChange=v;
+			pushValue(l,true);
+			return 1;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int get_value(IntPtr l) {
+		try {
+			UIProgressBar self=(UIProgressBar)checkSelf(l);
+			pushValue(l,true);
+			pushValue(l,self.value);
+			return 2;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int set_value(IntPtr l) {
+		try {
+			UIProgressBar self=(UIProgressBar)checkSelf(l);
+			System.Single v;
+			checkType(l,2,out v);
+			self.value=v;
+			pushValue(l,true);
+			return 1;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	static public void reg(IntPtr l) {
+		getTypeTable(l,"UIProgressBar");
+		addMember(l,"onChange",get_onChange,set_onChange,true);
+		addMember(l,"value",get_value,set_value,true);
+		createTypeMetatable(l,null, typeof(UIProgressBar),typeof(UnityEngine.MonoBehaviour));
+	}
+}

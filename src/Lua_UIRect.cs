@@ -1,0 +1,50 @@
+using System;
+using SLua;
+public class Lua_UIRect : LuaObject {
+	public Lua_UIRect() {
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int get_cachedTransform(IntPtr l) {
+		try {
+			UIRect self=(UIRect)checkSelf(l);
+			pushValue(l,true);
+			pushValue(l,self.cachedTransform);
+			return 2;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int get_alpha(IntPtr l) {
+		try {
+			UIRect self=(UIRect)checkSelf(l);
+			pushValue(l,true);
+			pushValue(l,self.alpha);
+			return 2;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static public int set_alpha(IntPtr l) {
+		try {
+			UIRect self=(UIRect)checkSelf(l);
+			System.Single v;
+			checkType(l,2,out v);
+			self.alpha=v;
+			pushValue(l,true);
+			return 1;
+		}
+		catch(Exception e) {
+			return error(l,e);
+		}
+	}
+	static public void reg(IntPtr l) {
+		getTypeTable(l,"UIRect");
+		addMember(l,"cachedTransform",get_cachedTransform,null,true);
+		addMember(l,"alpha",get_alpha,set_alpha,true);
+		createTypeMetatable(l,null, typeof(UIRect),typeof(UnityEngine.MonoBehaviour));
+	}
+}
