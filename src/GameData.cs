@@ -142,8 +142,8 @@ public class GameData  {
         StreamWriter sw = new StreamWriter(file);
         sw.Write(jsonText);
         sw.Flush();
-        file.Close();
         sw.Close();
+        file.Close();
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
 
@@ -15,8 +16,12 @@ static class TestHost
 		if (Directory.Exists(Persist)) Directory.Delete(Persist, true);
 		Directory.CreateDirectory(Persist);
 		Application.persistentDataPath = Persist;
+		Application.dataPath = Repo() + "/Assets";
 		Engine.RegisterScene("Main", HostScene.Build);
 	}
+
+	// The repo's folder, from this file's place, wherever the build puts its output.
+	public static string Repo([CallerFilePath] string file = "") => Path.GetDirectoryName(Path.GetDirectoryName(file)).Replace('\\', '/');
 
 	public static void Frames(int n, float dt = 1f / 60)
 	{
