@@ -23,9 +23,9 @@ namespace BestHTTP
 	{
 		static readonly ConcurrentDictionary<TimeSpan, HttpClient> s_clients = new ConcurrentDictionary<TimeSpan, HttpClient>();
 
-		readonly Uri Uri;
-		readonly HTTPMethods MethodType;
-		readonly OnRequestFinishedDelegate Callback;
+		readonly Uri m_uri;
+		readonly HTTPMethods m_method;
+		readonly OnRequestFinishedDelegate m_callback;
 		public OnDownloadProgressDelegate OnProgress { get; set; }
 		public HTTPRequestStates State { get; private set; }
 		public Exception Exception { get; private set; }
@@ -44,9 +44,9 @@ namespace BestHTTP
 
 		public HTTPRequest(Uri uri, HTTPMethods methodType, OnRequestFinishedDelegate callback)
 		{
-			Uri = uri;
-			MethodType = methodType;
-			Callback = callback;
+			m_uri = uri;
+			m_method = methodType;
+			m_callback = callback;
 		}
 
 		public void AddField(string fieldName, string value)
@@ -74,7 +74,7 @@ namespace BestHTTP
 			{
 				try
 				{
-					var msg = new HttpRequestMessage(new HttpMethod(MethodType.ToString().ToUpperInvariant()), Uri);
+					var msg = new HttpRequestMessage(new HttpMethod(m_method.ToString().ToUpperInvariant()), m_uri);
 					foreach (var h in m_headers) msg.Headers.TryAddWithoutValidation(h.Key, h.Value);
 					if (m_fields != null) msg.Content = new FormUrlEncodedContent(m_fields);
 					HttpClient client = s_clients.GetOrAdd(ConnectTimeout, t => new HttpClient(new SocketsHttpHandler { ConnectTimeout = t, UseProxy = false, UseCookies = false }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan });
@@ -119,7 +119,7 @@ namespace BestHTTP
 			}
 			else if (resp != null) resp.IsStreamingFinished = UseStreaming;
 			State = state;
-			if (Callback != null) Callback(this, resp);
+			if (m_callback != null) m_callback(this, resp);
 		}
 	}
 
