@@ -64,7 +64,8 @@ public class CSocket : Socket
 		if (state == 1 && Poll(0, SelectMode.SelectWrite))
 		{
 			SocketError err = (SocketError)(int)GetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Error);
-			state = err == SocketError.Success ? 2 : -1;
+			// Connected 也要在此刻读一次, 它才记下非阻塞连接已完成
+			state = err == SocketError.Success && Connected ? 2 : -1;
 			if (state == -1)
 				SendState(101, (int)err, null, 0);
 		}
