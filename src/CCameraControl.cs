@@ -122,8 +122,6 @@ public class CCameraControl : MonoBehaviour {
 		if(m_vibrateInfo.delay <= 0)
 		{
 			m_vibrateInfo.vibrateTimes -= Time.deltaTime;
-			// The last offset is removed before the new one is added, so shake never drifts.
-			m_transform.localPosition -= m_deltaPos;
 			// x
 			if(m_vibrateInfo.vibrateXLife == m_vibrateInfo.vibrateXTimes)
 			{
@@ -158,6 +156,7 @@ public class CCameraControl : MonoBehaviour {
 			if(m_vibrateInfo.vibrateTimes <= 0)
 			{
 				m_vibrateInfo.reset();
+				m_deltaPos = Vector3.zero;
 			}
 		}else{
 			m_vibrateInfo.delay -= Time.deltaTime;
@@ -186,9 +185,9 @@ public class CCameraControl : MonoBehaviour {
 			if(m_timerId != 0)
 				SLua.LuaTimer.del(m_timerId);
 			float deltaD = 0.2f;
-			// Steps of 0.2 every 20 ms, e.g. from 10 to 12 takes 10 steps.
+			// Equal steps of at most 0.2 every 20 ms that end on pValue, e.g. from 10 to 12 takes 10 steps.
 			m_num = Mathf.CeilToInt(CMathX.Abs(pValue - m_distance) / deltaD);
-			m_step = pValue > m_distance ? deltaD : deltaD * -1;
+			m_step = (pValue - m_distance) / m_num;
 			m_timerId = SLua.LuaTimer.add(SLua.LuaSvr.mainState.L,0,20,TweenDistance);
 		}
 	}

@@ -98,6 +98,12 @@ public class CEController : MonoBehaviour
 		}
 	}
 
+	//载入后先不计时, Play 时才开始
+	void Awake()
+	{
+		enabled = false;
+	}
+
 	void Update()
 	{
 		if (isRecycle || duration <= 0f) return;

@@ -83,6 +83,7 @@ public class CResourceManager : MonoBehaviour
 	{
 		m_isPermit = pBool;
 		EnableCheck(pBool);
+		if( m_isPermit ) CheckAndLoadAsyn();
 	}
 	
 	public GameObject LoadCreateGameObjectByResource(string pathName)
@@ -114,8 +115,8 @@ public class CResourceManager : MonoBehaviour
 		{		
 			if( !m_dicAllLoader.ContainsKey(aName) ) m_dicAllLoader[aName] = new List<CAssetInfo>();
 			m_dicAllLoader[aName].Add(aInfo);
-			// Requests made while loading is not permitted stay queued until another load or a
-			// finished download calls CheckAndLoadAsyn.
+			// Requests made while loading is not permitted stay queued until PermitLoad(true),
+			// another load or a finished download calls CheckAndLoadAsyn.
 			if( m_isPermit ) CheckAndLoadAsyn();
 		}
 	}

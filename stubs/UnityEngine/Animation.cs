@@ -33,12 +33,13 @@ namespace UnityEngine
 	public partial class Animation : Behaviour, IEnumerable
 	{
 		public AnimationClip clip;
+		public AnimationClip[] m_Animations = new AnimationClip[0];
 		public bool playAutomatically = true;
 		public WrapMode wrapMode;
 		public List<AnimationState> m_states = new();
 		public List<string> m_queue = new();
 
-		void Awake() { if (clip != null && this[clip.name] == null) AddClip(clip, clip.name); }
+		void Awake() { foreach (var c in m_Animations.Append(clip)) if (c != null && this[c.name] == null) AddClip(c, c.name); }
 		void OnEnable() { if (playAutomatically && clip != null) Play(); }
 
 		public AnimationState this[string name] => m_states.FirstOrDefault(s => s.name == name);

@@ -177,9 +177,8 @@ namespace UnityEngine
 
 	public partial class ScriptableObject : Object
 	{
-		public static ScriptableObject CreateInstance(Type t) { var o = (ScriptableObject)Activator.CreateInstance(t, true); o.Awake(); return o; }
+		public static ScriptableObject CreateInstance(Type t) { var o = (ScriptableObject)Activator.CreateInstance(t, true); Messages.Send(o, "Awake", null); return o; }
 		public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-		void Awake() => Messages.Send(this, "Awake", null);
 		public static ScriptableObject CreateInstance(string typeName) => CreateInstance(Messages.FindType(typeName, typeof(ScriptableObject)));
 	}
 }
