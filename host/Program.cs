@@ -19,14 +19,19 @@ public static class HostScene
 	public static void Build()
 	{
 		new GameObject("Main Camera").AddComponent<Camera>();
-		new GameObject("UICamera").AddComponent<Camera>();
+		new GameObject("UICamera").AddComponent<Camera>().orthographic = true;
 		new GameObject("Directional light").AddComponent<Light>();
 		Transform uiRoot = new GameObject("UI Root").transform;
 		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
 			new GameObject(name).transform.parent = uiRoot;
 		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
-		new GameObject("COnClick").AddComponent<COnClick>();
-		new GameObject("CMainProgram").AddComponent<CMainProgram>();
+		// Under "Main Camera", which CMainProgram keeps across level loads, so the frame driver outlives a scene load.
+		foreach (Type t in new[] { typeof(COnClick), typeof(CMainProgram) })
+		{
+			var go = new GameObject(t.Name);
+			go.transform.parent = GameObject.Find("Main Camera").transform;
+			go.AddComponent(t);
+		}
 	}
 
 	public static int Run(string[] args)

@@ -48,6 +48,7 @@ public class CFirstPublishManager : MonoBehaviour {
 		if (requ.State != HTTPRequestStates.Finished)
 	    {				
 			DB.LogError("Check firstPublish fail. State: " + requ.State);
+			UnpackFinish();
 		    return;
 	    }
 		Debug.Log("RefirstPublish DataAsText: "+resp.DataAsText);
@@ -59,6 +60,7 @@ public class CFirstPublishManager : MonoBehaviour {
 		if (m_listData == null || m_listData.Length != 4 || m_listData[0] == "0")
 		{
 			Debug.Log("RefirstPublish msg: "+((m_listData != null && m_listData.Length > 1) ? m_listData[1] : resp.DataAsText));
+			UnpackFinish();
             return;
 		}
 		DownloadFirstPublishFile(m_listData[3]);

@@ -457,6 +457,7 @@ public class CFloatDamage : MonoBehaviour
             m_scale.Set(mTmpScale, mTmpScale, mTmpScale);
             mEntry.label.alpha = mEntry.curveAC.Evaluate(mCurrentTime);
             mEntry.label.cachedTransform.localScale = m_scale;
+            mTmpPos.z = mEntry.tarPos.z;
             if (mEntry.tarType == TarType.pet)
             {
                 mTmpPos.x = mEntry.tarPos.x + mCurveOC * 0.5f;
@@ -464,8 +465,7 @@ public class CFloatDamage : MonoBehaviour
             else if (mEntry.tarType == TarType.hallow)
             {
                 mTmpPos.x = mEntry.tarPos.x;
-                // Hallow numbers move along z as well; mTmpPos.z keeps whatever value was last
-                // written.
+                // Hallow numbers move along z as well.
                 mTmpPos.z = mEntry.tarPos.z + mCurveOC * 2;
             }
             else

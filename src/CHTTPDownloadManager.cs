@@ -46,7 +46,7 @@ public class CHTTPDownloadManager : MonoBehaviour
     {
         if (m_isLoading)
         {
-			CLoadSlider.Instance().UpdateProgress(m_rate);
+			if (m_loadingData.isShowProgress) CLoadSlider.Instance().UpdateProgress(m_rate);
 			if (m_needRetry)
 			{
 				if (m_retryTime >= GlobalPath.frameLimit)
@@ -160,7 +160,7 @@ public class CHTTPDownloadManager : MonoBehaviour
 					return;
                 }
 				
-				CLoadSlider.Instance().CloseLoadSliderUI();
+				if (m_loadingData.isShowProgress) CLoadSlider.Instance().CloseLoadSliderUI();
 				m_instance.enabled = false;
 				m_isLoading = false;
 				if (m_loadingData.finishFunc != null)

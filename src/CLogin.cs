@@ -31,7 +31,7 @@ public class CLogin : MonoBehaviour {
             GameObject.DestroyImmediate(obj);
         }
 
-        obj = GameObject.Find("effect_pool");
+        obj = GameObject.Find("PoolEffect");
         if (obj != null)
         {
             GameObject.DestroyImmediate(obj);

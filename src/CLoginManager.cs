@@ -17,7 +17,7 @@ public class CLoginManager
     /// <returns></returns>
     public static CLoginManager getInstance()
     {
-        if (m_instance == null)
+        if (m_instance == null || m_instance.m_uiGo == null)
         {
             m_instance = new CLoginManager();
             m_instance.CreateUI();

@@ -167,9 +167,7 @@ public class CMainProgram : MonoBehaviour
 	{
 		Dictionary<string, System.Collections.ArrayList> areaList = CAreaInfo.areaData;
         string lastArea = PlayerPrefs.GetString("LAST_AREA");
-        // Unlike zone selection, a saved area is not checked against the list here, so a stale
-        // name throws on lookup.
-        if (lastArea == string.Empty)
+        if (lastArea == string.Empty || areaList.ContainsKey(lastArea) == false)
         {
 			//****** 根据访问延时最短判定为最佳线路（需要让某个ip优先选中则可在服务器那边将对应数据访问速度变快）*********
 			bool first = false;

@@ -90,8 +90,8 @@ public class CMonGrid : MonoBehaviour
                 return;
             }
 
-			// A fresh copy of the prefab is made on every call and kept as the naming template;
-			// its name ends in "_1" so later names can swap that suffix.
+			// A fresh copy of the prefab is made on every call as the naming template (destroyed
+			// at the end); its name ends in "_1" so later names can swap that suffix.
 			m_goFirst = (GameObject)GameObject.Instantiate (itemPrefab);
 			m_goFirst.name = m_goFirst.name + "_1";
 
@@ -137,6 +137,7 @@ public class CMonGrid : MonoBehaviour
 					}
 				}
 			}
+			Destroy (m_goFirst);
         }
     }
 
@@ -320,11 +321,11 @@ public class CMonGrid : MonoBehaviour
 
     public void initData()
     {
-        // The list is replaced before rebuilding, so old items are dropped from the list but not
-        // destroyed here.
+        // Old items are destroyed before the list is rebuilt.
         if (m_lstItems == null || m_lstItems.Count!=m_nSize)
         {
             // remove old item
+            delItem(m_lstItems.Count);
             m_lstItems = new List<GameObject>();
 
             // add default item.

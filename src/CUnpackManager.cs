@@ -243,21 +243,20 @@ public class CUnpackManager : MonoBehaviour
     {
         m_unpacking = false;
 
-        // finishFunc receives the boxed Data of the finished job.
-        if (m_data.finishFunc != null)
-            m_data.finishFunc(m_data);
-
         if (m_data.showProgress)
         {
             m_instance.enabled = false;
             CLoadSlider.Instance().CloseLoadSliderUI();
         }
 
-        // The zip is deleted only after finishFunc has run.
         if (m_data.deleteZip && File.Exists(m_data.filePath))
         {
             File.Delete(m_data.filePath);
         }
+
+        // finishFunc receives the boxed Data of the finished job.
+        if (m_data.finishFunc != null)
+            m_data.finishFunc(m_data);
 
         // Starts the next queued job, if any; m_unpacking is already false so new requests start
         // straight away.

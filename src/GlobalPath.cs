@@ -157,7 +157,7 @@ public class GlobalPath
     /// order.
     /// </summary>
     [SLua.DoNotToLua]
-    public static string targetLuaPath = AssetRoot + "LuaScript";
+    public static string targetLuaPath = AssetRoot + "lua";
     [SLua.DoNotToLua]
     public static string targetAssetPath = AssetRoot + "assets";
 

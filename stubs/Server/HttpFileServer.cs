@@ -14,7 +14,8 @@ using System.Threading;
 // - a file "<name>@<query>" is preferred when it exists, <query> being the query arguments (and a POST's form fields)
 //   sorted by name, as "a=1&b=2"; otherwise the query does not change the answer;
 // - "<name>.zip" with no such file but a folder "<name>" answers that folder zipped;
-// - in files with no extension or .txt/.json, the text "{host}" becomes the host:port the request was sent to;
+// - in files with no extension or .txt/.json (also inside a zipped folder), the text "{host}" becomes the host:port
+//   the request was sent to;
 // - no file: 404. HEAD answers the Content-Length only; "Range: bytes=N-" answers 206 with the bytes from N.
 public class HttpFileServer
 {
@@ -47,7 +48,8 @@ public class HttpFileServer
 				HttpListenerContext c;
 				try { c = m_listener.GetContext(); }
 				catch (Exception) { return; }
-				ThreadPool.QueueUserWorkItem(_ => Answer(c));
+				// A request still being answered when Stop closes the listener is dropped.
+				ThreadPool.QueueUserWorkItem(_ => { try { Answer(c); } catch (Exception) { } });
 			}
 		}) { IsBackground = true }.Start();
 	}
@@ -119,14 +121,7 @@ public class HttpFileServer
 		if (!path.StartsWith(m_root, StringComparison.Ordinal)) return null;
 		if (urlPath.EndsWith("/") || Directory.Exists(path)) path = Path.Combine(path, "index");
 		string file = query != "" && File.Exists(path + "@" + query) ? path + "@" + query : path;
-		if (File.Exists(file))
-		{
-			byte[] data = File.ReadAllBytes(file);
-			string ext = Path.GetExtension(path);
-			if (ext == "" || ext == ".txt" || ext == ".json")
-				data = Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(data).Replace("{host}", host));
-			return data;
-		}
+		if (File.Exists(file)) return Read(file, path, host);
 		string folder = path.EndsWith(".zip") ? path.Substring(0, path.Length - 4) : null;
 		if (folder == null || !Directory.Exists(folder)) return null;
 		var ms = new MemoryStream();
@@ -136,9 +131,18 @@ public class HttpFileServer
 			{
 				ZipArchiveEntry e = zip.CreateEntry(Path.GetRelativePath(folder, f).Replace('\\', '/'));
 				e.LastWriteTime = File.GetLastWriteTime(f);
-				using (Stream o = e.Open()) o.Write(File.ReadAllBytes(f));
+				using (Stream o = e.Open()) o.Write(Read(f, f, host));
 			}
 		}
 		return ms.ToArray();
+	}
+
+	private static byte[] Read(string file, string name, string host)
+	{
+		byte[] data = File.ReadAllBytes(file);
+		string ext = Path.GetExtension(name);
+		if (ext == "" || ext == ".txt" || ext == ".json")
+			data = Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(data).Replace("{host}", host));
+		return data;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): immediate-mode GUI and Gizmos (draw nothing), attributes, enums, fonts, Android Java hosts (device only).
+// Stand-in for the Unity engine (UnityEngine): immediate-mode GUI (draws nothing), Gizmos (keeps the lines drawn), attributes, enums, fonts, Android Java hosts (device only).
 using System;
 
 namespace UnityEngine
@@ -39,8 +39,10 @@ namespace UnityEngine
 
 	public static partial class Gizmos
 	{
+		// What a scene view would show: each line drawn (world space) with its colour.
+		public static readonly System.Collections.Generic.List<(Vector3 from, Vector3 to, Color color)> lines = new();
 		public static Color color { get; set; } = Color.white;
-		public static void DrawLine(Vector3 from, Vector3 to) { }
+		public static void DrawLine(Vector3 from, Vector3 to) => lines.Add((from, to, color));
 		public static void DrawRay(Vector3 from, Vector3 dir) { }
 		public static void DrawWireCube(Vector3 center, Vector3 size) { }
 		public static void DrawWireSphere(Vector3 center, float radius) { }
