@@ -18,13 +18,7 @@ public static class HostScene
 	// Scene "Main": cameras, light, the UI root with its containers, then the scene's components.
 	public static void Build()
 	{
-		new GameObject("Main Camera").AddComponent<Camera>();
-		new GameObject("UICamera").AddComponent<Camera>().orthographic = true;
-		new GameObject("Directional light").AddComponent<Light>();
-		Transform uiRoot = new GameObject("UI Root").transform;
-		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
-			new GameObject(name).transform.parent = uiRoot;
-		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
+		BuildStage();
 		// Under "Main Camera", which CMainProgram keeps across level loads, so the frame driver outlives a scene load.
 		foreach (Type t in new[] { typeof(COnClick), typeof(CMainProgram) })
 		{
@@ -32,6 +26,18 @@ public static class HostScene
 			go.transform.parent = GameObject.Find("Main Camera").transform;
 			go.AddComponent(t);
 		}
+	}
+
+	// The scene's objects and camera control, without the start-up program.
+	public static void BuildStage()
+	{
+		new GameObject("Main Camera").AddComponent<Camera>();
+		new GameObject("UICamera").AddComponent<Camera>().orthographic = true;
+		new GameObject("Directional light").AddComponent<Light>();
+		Transform uiRoot = new GameObject("UI Root").transform;
+		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
+			new GameObject(name).transform.parent = uiRoot;
+		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
 	}
 
 	public static int Run(string[] args)

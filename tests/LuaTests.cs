@@ -15,13 +15,7 @@ public class LuaTests
 	static CLuaManager Start(string script)
 	{
 		TestHost.Fresh();
-		new GameObject("Main Camera").AddComponent<Camera>();
-		new GameObject("UICamera").AddComponent<Camera>();
-		new GameObject("Directional light").AddComponent<Light>();
-		Transform uiRoot = new GameObject("UI Root").transform;
-		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
-			new GameObject(name).transform.parent = uiRoot;
-		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
+		HostScene.BuildStage();
 		if (script != null)
 		{
 			Directory.CreateDirectory(TestHost.Persist + "/lua");

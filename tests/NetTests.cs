@@ -43,13 +43,7 @@ end";
 	void Start()
 	{
 		TestHost.Fresh();
-		new GameObject("Main Camera").AddComponent<Camera>();
-		new GameObject("UICamera").AddComponent<Camera>();
-		new GameObject("Directional light").AddComponent<Light>();
-		Transform uiRoot = new GameObject("UI Root").transform;
-		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
-			new GameObject(name).transform.parent = uiRoot;
-		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
+		HostScene.BuildStage();
 		new GameObject("net").AddComponent<NetPump>();
 		Directory.CreateDirectory(TestHost.Persist + "/lua");
 		File.WriteAllText(TestHost.Persist + "/lua/main.lua", Script);

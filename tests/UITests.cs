@@ -16,13 +16,7 @@ public class UITests
 		TestHost.Fresh();
 		CMonUIManager.g_instance = null;
 		CResourceManager.RemoveInstance();
-		new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
-		new GameObject("UICamera").AddComponent<Camera>();
-		new GameObject("Directional light").AddComponent<Light>();
-		Transform uiRoot = new GameObject("UI Root").transform;
-		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
-			new GameObject(name).transform.parent = uiRoot;
-		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
+		HostScene.BuildStage();
 		Directory.CreateDirectory(TestHost.Persist + "/lua");
 		Directory.CreateDirectory(TestHost.Persist + "/assets");
 		foreach (string f in Directory.GetFiles(Data)) File.Copy(f, TestHost.Persist + "/assets/" + Path.GetFileName(f));
