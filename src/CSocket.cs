@@ -1,11 +1,9 @@
 using System;
-using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 
 // 非阻塞TCP连接: 状态 1 连接中, 2 已连接, -1 断开
-// 通知Lua的状态包 type: 100 已连接, 101 连接失败(recode为SocketError), 102 连接断开
 public class CSocket : Socket
 {
 	public int state;
@@ -13,7 +11,7 @@ public class CSocket : Socket
 	public int port;
 	public Queue<CByteBuffer> writebuffers = new Queue<CByteBuffer>();
 
-	private long m_deadline;
+	private DateTime m_deadline;
 	private int m_sent;
 	// 包头: uint 0, uint id, short 包体长度; 一帧最长 10 + 65535
 	private byte[] m_recv = new byte[1 << 17];
@@ -28,7 +26,7 @@ public class CSocket : Socket
 		try
 		{
 			Blocking = false;
-			m_deadline = Environment.TickCount64 + timeoutSec * 1000L;
+			m_deadline = DateTime.UtcNow.AddSeconds(timeoutSec);
 			state = 1;
 			Connect(Array.Find(Dns.GetHostAddresses(ip), a => a.AddressFamily == AddressFamily), nPort);
 		}
@@ -53,10 +51,7 @@ public class CSocket : Socket
 
 	public bool IsTimeOut()
 	{
-		if (state != 1 || Environment.TickCount64 < m_deadline)
-			return false;
-		SendState(101, (int)SocketError.TimedOut, null, 0);
-		return true;
+		return state == 1 && DateTime.UtcNow >= m_deadline;
 	}
 
 	public int IsConnected()
@@ -66,8 +61,6 @@ public class CSocket : Socket
 			SocketError err = (SocketError)(int)GetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Error);
 			// Connected 也要在此刻读一次, 它才记下非阻塞连接已完成
 			state = err == SocketError.Success && Connected ? 2 : -1;
-			if (state == -1)
-				SendState(101, (int)err, null, 0);
 		}
 		return state;
 	}
@@ -90,17 +83,14 @@ public class CSocket : Socket
 		SocketError err;
 		int n = Receive(m_recv, m_recvLen, m_recv.Length - m_recvLen, SocketFlags.None, out err);
 		if (n <= 0)
-		{
-			SendState(102, (int)err, null, 0);
 			return n;
-		}
 		m_recvLen += n;
 		int pos = 0, len;
-		while (m_recvLen - pos >= 10 && m_recvLen - pos - 10 >= (len = BinaryPrimitives.ReadUInt16BigEndian(m_recv.AsSpan(pos + 8))))
+		while (m_recvLen - pos >= 10 && m_recvLen - pos - 10 >= (len = m_recv[pos + 8] << 8 | m_recv[pos + 9]))
 		{
 			CDataPackage pkg = new CDataPackage();
-			pkg.serialno = BinaryPrimitives.ReadUInt32BigEndian(m_recv.AsSpan(pos));
-			pkg.servantname = BinaryPrimitives.ReadUInt32BigEndian(m_recv.AsSpan(pos + 4));
+			pkg.serialno = CByteBuffer.ToUInt(m_recv, pos);
+			pkg.servantname = CByteBuffer.ToUInt(m_recv, pos + 4);
 			pkg.size = len;
 			pkg.Write(m_recv, pos + 10, len);
 			CByteBufferPool.PushRecvMsg(pkg);

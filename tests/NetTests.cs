@@ -20,10 +20,10 @@ function HandleSocketData(pkg)
 	got[#got + 1] = t
 end
 function connect(port) return CNetMonitor.getInstance():AddSocketConnect('127.0.0.1', port) end
-function send(id, a, b)
+function send(id, a, b, port)
 	local buf = CByteBufferPool.PopCBB()
 	buf:WriteUInt(a) buf:WriteShort(b)
-	CNetMonitor.getInstance():SendMessage(id, buf, '', 0)
+	CNetMonitor.getInstance():SendMessage(id, buf, port and '127.0.0.1' or '', port or 0)
 end
 function count(field, value)
 	local n = 0
@@ -102,31 +102,44 @@ end";
 			Assert.True(Wait(() => Count("type", 100) == 2));
 			Lua("CNetMonitor.getInstance():ClearSocketConnect()");
 			Assert.Null(Socket(server.Port));
-			TestHost.Frames(30);
-			Assert.Equal(0, Count("type", 102));
 		}
 		finally { Stop(); }
 	}
 
+	// Each failed connection is closed and dropped as CNetMonitor does it; the game connection goes on.
 	[Fact]
 	public void ServerGoneRefusedAndTimedOut()
 	{
 		Start();
+		var other = new TcpGameServer(0);
+		other.Start();
 		var fill = new List<Socket>();
 		var full = new TcpListener(IPAddress.Loopback, 0);
 		try
 		{
-			int port = server.Port;
+			int port = other.Port;
 			Assert.True((bool)Lua("connect(" + port + ")"));
-			Assert.True(Wait(() => Count("type", 100) == 1));
-			server.Stop();
-			Assert.True(Wait(() => Count("type", 102) == 1));
+			Assert.True((bool)Lua("connect(" + server.Port + ")"));
+			Assert.True(Wait(() => Count("type", 100) == 2));
+			CSocket s = Socket(port);
+			other.Stop();
 			Assert.True(Wait(() => Socket(port) == null));
+			Assert.Throws<ObjectDisposedException>(() => s.Available);
+			int echoed = 0;
+			Action echo = () =>
+			{
+				Lua("send(" + (500 + echoed) + ", 1, 1, " + server.Port + ")");
+				Assert.True(Wait(() => Count("id", 500 + echoed) == 1));
+				echoed++;
+			};
+			echo();
 
 			Assert.True((bool)Lua("connect(" + port + ")"));
-			Assert.True(Wait(() => Count("type", 101) == 1));
-			Assert.Equal((long)SocketError.ConnectionRefused, Num("got[#got].recode"));
+			s = Socket(port);
 			Assert.True(Wait(() => Socket(port) == null));
+			Assert.Equal(-1, s.state);
+			Assert.Throws<ObjectDisposedException>(() => s.Available);
+			echo();
 
 			// A listener whose backlog is full leaves the connect pending until the 5 s time-out.
 			full.Start(0);
@@ -140,16 +153,19 @@ end";
 			System.Threading.Thread.Sleep(200);
 			DateTime t0 = DateTime.UtcNow;
 			Assert.True((bool)Lua("connect(" + fport + ")"));
-			Assert.True(Wait(() => Count("type", 101) == 2, 15));
+			s = Socket(fport);
+			Assert.True(Wait(() => Socket(fport) == null, 15));
 			Assert.InRange((DateTime.UtcNow - t0).TotalSeconds, 4.5, 8);
-			Assert.Equal((long)SocketError.TimedOut, Num("got[#got].recode"));
-			Assert.True(Wait(() => Socket(fport) == null));
-			Assert.Equal(1, Count("type", 100));
+			Assert.Throws<ObjectDisposedException>(() => s.Available);
+			echo();
+			Assert.Equal(2, Count("type", 100));
+			Assert.Equal(echoed + 2, (int)Num("#got"));
 		}
 		finally
 		{
 			fill.ForEach(c => c.Close());
 			full.Stop();
+			other.Stop();
 			Stop();
 		}
 	}
