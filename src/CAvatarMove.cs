@@ -233,6 +233,7 @@ public class CAvatarMove {
 	//玩家当前位置到方向移动
 	protected void JumpRun() {
 		JumpHeightCount();
+		if (m_curState != State.Jump) return;
 		// After horizontal travel ends the landing height is resampled, while vertical motion
 		// continues until landing.
 		if (m_currentDistance <= 0) {

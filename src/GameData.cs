@@ -97,9 +97,8 @@ public class GameData  {
         }
         else
         {
-            // On first run the local data is the same dictionary object as the defaults, not a
-            // copy, so Save and Delete also change what GetSourceValue returns.
-            m_gameData = m_sourceData;
+            // On first run the local data starts as a copy of the defaults.
+            m_gameData = new Dictionary<string, object>(m_sourceData);
             WriteFile();
         }
     }
@@ -199,9 +198,9 @@ public class GameData  {
     [DoNotToLua]
     public void UpdateData()
     {
-        // Drops all local changes by pointing the local data at the bundled defaults (the same
-        // object) and writing them out.
-        m_gameData= m_sourceData;
+        // Drops all local changes by resetting the local data to a copy of the bundled defaults
+        // and writing them out.
+        m_gameData= new Dictionary<string, object>(m_sourceData);
         WriteFile();
     }
 

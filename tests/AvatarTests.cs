@@ -191,6 +191,12 @@ end";
 		Wait(() => { top = Math.Max(top, Ava("o1").GetPositionY()); return Has("landed"); });
 		Assert.InRange(top, 3.5f, 4.1f);
 		Near(new Vector3(6, 1.5f, 8), Ava("o1").m_transform.position);
+		// A fall that ends before the horizontal travel is covered lands on the target itself, calling back once.
+		Lua("mgr:GetCAvatar('o1').moveMotion:Jump(6, 11, 10, -20, 2, function() add('landed2') end)");
+		Wait(() => Has("landed2"));
+		TestHost.Frames(30);
+		Assert.Equal(new Vector3(6, 1.5f, 11), Ava("o1").m_transform.position);
+		Assert.Equal(1, Convert.ToInt32(Lua("local n = 0 for _, v in ipairs(log) do if v == 'landed2' then n = n + 1 end end return n")));
 
 		// On a horse the rider's moves carry the horse, which plays its run.
 		Lua("local me = mgr:GetMyself() me:UpHorse(mgr:GetCAvatar('h1')) mgr:MoveAvatar('me', 0, 6, 'run')");

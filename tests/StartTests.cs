@@ -161,6 +161,17 @@ end";
 		Assert.Equal(("p", true, false), (GlobalPath.m_gname, GlobalPath.isRelease, GlobalPath.hotfix_flag));
 		Assert.Equal("0", GD("firstPublish"));
 		Assert.DoesNotContain("_ver.txt", Log);
+		LocalSavesLeaveTheShippedValues();
+	}
+
+	// Lua saves and deletes local settings; the shipped values stay as shipped and the local file holds the change.
+	static void LocalSavesLeaveTheShippedValues()
+	{
+		Run("local gd = GameData.getInstance() gd:Save('t_name', 'bob') gd:Delete('gm')");
+		Assert.Equal((null, "0", "bob", null), (GameData.getInstance().GetSourceValue("t_name"), GameData.getInstance().GetSourceValue("gm"), GD("t_name"), GD("gm")));
+		string local = File.ReadAllText(P("data_game.txt"));
+		Assert.Contains("\"t_name\":\"bob\"", local);
+		Assert.DoesNotContain("\"gm\"", local);
 	}
 
 	// A newer bundled big version wipes the downloaded Lua and assets and resets the local settings to the bundled ones.
@@ -175,6 +186,7 @@ end";
 		Assert.Null(L("stale"));
 		Assert.False(Directory.Exists(P("lua")) || Directory.Exists(P("assets")));
 		Assert.Equal(("1", "0"), (GD("bigVersion"), GD("miniVersion")));
+		LocalSavesLeaveTheShippedValues();
 	}
 
 	// ver.txt with a newer big version: the forced-update alert, whose button opens the app address and quits.
