@@ -32,11 +32,11 @@ public static class HostScene
 	public static void BuildStage()
 	{
 		new GameObject("Main Camera").AddComponent<Camera>();
-		new GameObject("UICamera").AddComponent<Camera>().orthographic = true;
 		new GameObject("Directional light").AddComponent<Light>();
 		Transform uiRoot = new GameObject("UI Root").transform;
-		foreach (string name in new[] { "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
+		foreach (string name in new[] { "UICamera", "Container_Game", "Container_Main", "Container_Alert", "Container_Float", "Container_Mask" })
 			new GameObject(name).transform.parent = uiRoot;
+		GameObject.Find("UI Root/UICamera").AddComponent<Camera>().orthographic = true;
 		GameObject.Find("Main Camera").AddComponent<CCameraControl>();
 	}
 

@@ -100,6 +100,8 @@ public class DB : MonoBehaviour
             mLogs.Add(new List<string>());
             mLogs.Add(new List<string>());
             mLogs.Add(new List<string>());
+            mInstance.mStrValue = "local_debug:1";
+            mInstance.mChannels = new string[] { "All({0})", "Log({0})", "Warning({0})", "Error({0})" };
             Application.RegisterLogCallback(mInstance.HandleLog);
         }
     }

@@ -87,6 +87,11 @@ end
 		// The UI camera of the scene is NGUI's orthographic one.
 		GameObject.Find("UICamera").GetComponent<Camera>().orthographic = true;
 		typeof(CMainProgram).GetMethod("StartGame", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(CMainProgram.GetInstance(), null);
+		Ground();
+	}
+
+	static void Ground()
+	{
 		var ground = new GameObject("ground");
 		ground.layer = LayerMask.NameToLayer("Map");
 		ground.transform.position = new Vector3(0, 1.5f, 0);
@@ -271,7 +276,12 @@ end");
 	[Fact]
 	public void HeadPlatesFollowTheirAvatarsAndAreReused()
 	{
+		// A bundled scene loaded from Lua first: the UI camera lives on under "UI Root" for the plates made after it.
 		Boot(Start + @"
+function main()
+	CResourceManager.GetInstance():PermitLoad(true)
+	CSceneManager.GetInstance():LoadAsyncScene('sce_plain', function(p) if p == 1 then add('scene') end end)
+end
 function onview(id, go)
 	if id ~= 'HEAD_READY' then return end
 	local hm = CAvatarHeadUIManager.GetInstance()
@@ -279,6 +289,10 @@ function onview(id, go)
 	hm:AddHeadUI('me')
 	hm:AddHeadUI('o1')
 end");
+		Wait(() => Has("scene"));
+		Assert.True(CCameraControl.GetInstance().uiCamera);
+		Ground();
+		Lua("cam:SetDistance(10) cam:SetAngleX(30) avatar('me', 'ava_1001', 0, 0, true)");
 		Loaded("me");
 		Lua("avatar('o1', 'ava_1001', 3, 0) cam:SetTargetTrans(mgr:GetMyself().m_transform)");
 		Loaded("o1");

@@ -260,6 +260,43 @@ end";
 		Assert.Contains("now logging", Log);
 	}
 
+	// The console switched on at run time from Lua, then used by clicks: expand, channel, Clear, GameData, Open GM, Update.
+	[Fact]
+	public void DebugConsoleSwitchedOnAtRunTimeAnswersClicks()
+	{
+		Prepare(Data, Zone("pkg"), Script(""));
+		Application.LoadLevel("Main");
+		Assert.True(TestHost.Until(() => L("started") != null), Log);
+		Run("GameData.getInstance():Save('local_debug_view', '1') DB.UpdateState()");
+		Debug.Log("a log line");
+		Debug.LogError("an error line");
+		var logs = (System.Collections.Generic.List<System.Collections.Generic.List<string>>)typeof(DB).GetField("mLogs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+		FieldInfo type = typeof(DB).GetField("mType", BindingFlags.Static | BindingFlags.NonPublic);
+		type.SetValue(null, 0);
+		foreach (var (x, y) in new[] { (60, 45), (60, 90), (60, 135) })
+			Press(x, y);
+		Assert.Equal(1, type.GetValue(null));
+		Assert.Empty(logs[1]);
+		Assert.Contains(logs[0], l => l.Contains("a log line"));
+		Assert.Contains(logs[3], l => l.Contains("an error line"));
+		Press(60, 180);
+		Press(170, 95);
+		Assert.Equal("1", GD("gm"));
+		GameData.getInstance().Save("gm", "0");
+		Press(170, 50);
+		Assert.Equal("1", GD("gm"));
+	}
+
+	// A mouse press at x, y (GUI y from the top), held for one frame.
+	static void Press(int x, int y)
+	{
+		Input.SetMousePosition(new Vector3(x, Screen.height - y));
+		Input.SetMouseButton(0, true);
+		TestHost.Frames(1);
+		Input.SetMouseButton(0, false);
+		TestHost.Frames(1);
+	}
+
 	// The login screen from Lua: transition view and text, the alert and the Lua error window with their buttons, Destroy.
 	[Fact]
 	public void LoginScreenTextsAndAlertsFromLua()

@@ -207,11 +207,11 @@ ui:destoryUI('ui_testView', nil, 'VIEW_GONE')");
 		Assert.True(TestHost.Until(() => CFloatDamage.GetInstance() != null, 5));
 		var dmg = CFloatDamage.GetInstance();
 		Assert.Equal("Container_Game", dmg.transform.parent.name);
-		dmg.fontGreed = "ui_dmg_font_green"; dmg.fontRed = "ui_dmg_font_red"; dmg.fontYellow = "ui_dmg_font_yellow";
-		dmg.fontPet = "ui_dmg_font_pet"; dmg.fontPurple = "ui_dmg_font_purple"; dmg.fontCrit = "ui_dmg_font_crit";
 		CAvatarManager.getInstance().SetMyself(Avatar("1", 0));
 		Avatar("2", 2);
 		TestHost.Frames(20);
+		// the shipped view names its six fonts, which load from the shipped bundles
+		Assert.All(new[] { "green", "red", "yellow", "pet", "purple", "crit" }, k => Assert.IsType<UIFont>(CPoolManager.GetInstance().GetDontDestroyObj("ui_dmg_font_" + k)));
 		Lua("local f = CFloatDamage.GetInstance() f:Add('2', 123, 0, '1') f:Add('1', 50, 2, '2') f:Add('1', 30, 16, '2')");
 		TestHost.Frames(30);
 		// a hit shows at once, queued ones one a frame, newest first

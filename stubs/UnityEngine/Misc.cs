@@ -30,7 +30,8 @@ namespace UnityEngine
 		public static int depth { get; set; }
 		public static void Label(Rect r, string text) { }
 		public static void Box(Rect r, string text) { }
-		public static bool Button(Rect r, string text) => false;
+		// True in the frame of a mouse press inside r (GUI y counts from the top of the screen).
+		public static bool Button(Rect r, string text) => Input.GetMouseButtonDown(0) && r.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
 		public static string TextField(Rect r, string text) => text;
 		public static string TextArea(Rect r, string text) => text;
 		public static Vector2 BeginScrollView(Rect r, Vector2 scroll, Rect view) => scroll;
