@@ -145,14 +145,14 @@ public class CLuaManager : MonoBehaviour
         // also run in the same pass.
         while (m_lstUILuaCall.Count > 0)
         {
-            m_tmpCall = m_lstUILuaCall[0];
+            UILuaCall call = m_lstUILuaCall[0];
 
-            CallFunction(EventStr, new object[] { m_tmpCall.strEventID, m_tmpCall.oParams });
+            CallFunction(EventStr, new object[] { call.strEventID, call.oParams });
             // The item is removed only after the call returns. If a handler throws, the item stays
             // at the head and runs again.
             m_lstUILuaCall.RemoveAt(0);
 
-            m_lstUILuaCallFree.Add(m_tmpCall);
+            m_lstUILuaCallFree.Add(call);
         }
     }
     [DoNotToLua]

@@ -119,7 +119,7 @@ public class GlobalPath
 	// 2018.11.2 海外后台
 	public static string m_api = "https://api.portal.example/";
 	public static string m_data = "https://data.portal.example/";
-	public static string m_cdn = "http://cdn.portal.example/";
+	public static string m_cdn = "https://cdn.portal.example/";
 	public static string m_cdnName = "hadgct";
 	private static string m_first = "game_apis/game_first_package/";
 
@@ -259,7 +259,7 @@ public class GlobalPath
 	public static bool CheckLocalFileByName(string fileName, ASSET_TYPE type)
 	{
 		if (type == ASSET_TYPE.LUA)
-        return System.IO.File.Exists(PATH_DATA + fileName + TAG_LUA);
+        return System.IO.File.Exists(PATH_LUA + fileName + TAG_LUA);
 
 		if (type == ASSET_TYPE.ASSET)
 		return System.IO.File.Exists(PATH_ASSETBUNDLE + fileName + TAG_ASSET);

@@ -90,11 +90,20 @@ function echo(v) return 'echo ' .. v end
 function main() from_disk = true end");
 		var st = m.m_luaState;
 		Assert.True((bool)Get(m, "from_disk"));
+		Assert.True(GlobalPath.CheckLocalFileByName("main", GlobalPath.ASSET_TYPE.LUA));
 		m.CallLuaFunc("E1", 1);
 		m.CallLuaFunc("E2", "x");
 		Assert.Equal(0.0, Get(m, "#events"));
 		m.OnUpdate();
 		Assert.Equal("E1:1,E2:x", Get(m, "table.concat(events, ',')"));
+		// A handler that queues another event during the drain: each later event keeps its own record.
+		st.doString("events = {} function HandleEvent(id, p) events[#events + 1] = id if id == 'E3' then p:Execute() end end");
+		m.CallLuaFunc("E3", new EventDelegate(() => m.CallLuaFunc("E4", null)));
+		m.OnUpdate();
+		foreach (string id in new[] { "E5", "E6", "E7" })
+			m.CallLuaFunc(id, null);
+		m.OnUpdate();
+		Assert.Equal("E3,E4,E5,E6,E7", Get(m, "table.concat(events, ',')"));
 		m.CallFunction("ava_base.CreateAvatar", 2, 3);
 		Assert.Equal(5.0, Get(m, "created"));
 		Assert.Equal("echo a", m.CallFunctionByName("echo", "a"));
