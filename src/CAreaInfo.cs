@@ -46,16 +46,17 @@ public class CAreaInfo {
     {
         get
         {
-            // The cache is assigned before parsing, so on later calls an exception thrown partway
-            // through leaves a partly filled table in place.
+            // The cache is assigned only after a whole parse, so a missing or unreadable file is
+            // read again on the next call.
             if (m_areaData != null) return m_areaData;
-            m_areaData = new Dictionary<string, ArrayList>();
+            Dictionary<string, ArrayList> data = new Dictionary<string, ArrayList>();
 
             Dictionary<string, object> textData;
             string text = string.Empty;
 
             if (File.Exists(localPath)) textData = ReadFileByLocal();
             else textData = ReadFileBySource();
+            if (textData == null) return data;
 
             foreach (KeyValuePair<string, object> pair in textData)
             {
@@ -69,9 +70,10 @@ public class CAreaInfo {
                     {
                         array.Add(info);
                     }
-                    m_areaData.Add(pair.Key, array);
+                    data.Add(pair.Key, array);
                 }
             }
+            m_areaData = data;
             return m_areaData;
         }
     }

@@ -118,6 +118,19 @@ end";
 		game.Stop();
 	}
 
+	// An area table that is no JSON object stops the start without an error; once the file is mended it is read again.
+	[Fact]
+	public void AreaTableThatIsNoObjectStopsTheStartAndIsReadAgain()
+	{
+		Prepare(Data, "[]");
+		Application.LoadLevel("Main");
+		TestHost.Frames(2);
+		Assert.DoesNotContain("Exception", Log);
+		Assert.Null(GlobalPath.areaSelect);
+		File.WriteAllText(P("lua/area_info.txt"), Zone("stop"));
+		Assert.True(CAreaInfo.IsExist("a"));
+	}
+
 	// Zone: the nearest offset (wrapping round the clock), the larger [5] on a tie; a saved area that is listed wins.
 	// Delay: the first area to answer wins unless a listed area is saved; a saved area no longer listed is not used.
 	[Fact]
