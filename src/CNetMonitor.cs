@@ -78,9 +78,11 @@ public class CNetMonitor : MonoBehaviour
             try
             {
                 lstNeedClearSocket.Clear();
-                for (int i = 0; i < m_lstSockets.Count; ++i)
+                ArrayList lstSockets;
+                lock (m_lstSockets) lstSockets = new ArrayList(m_lstSockets);
+                for (int i = 0; i < lstSockets.Count; ++i)
                 {
-                    pSocket = (CSocket)m_lstSockets[i];
+                    pSocket = (CSocket)lstSockets[i];
                     if (pSocket.state == 2)
                     {
                         if (!pSocket.Connected)
@@ -164,6 +166,7 @@ public class CNetMonitor : MonoBehaviour
             {
                 CByteBuffer buffer = CByteBufferPool.PopCBB();
                 SendMessage(327701, buffer,string.Empty);
+                CByteBufferPool.PushCBB(buffer);
                 m_leftTime = 0.0f;
             }
         }
