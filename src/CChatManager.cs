@@ -191,14 +191,18 @@ public class CChatManager : MonoBehaviour {
         {
             if (stringPos.Length != 0)
             {
-                stringPos.Append("|");
-                mLabel.text = strList[0];
-                textWidth = mLabel.width;
-                // This rewrites an entry that must already exist, so a text piece that wraps
-                // before any emoticon skips it.
-                widthList[lineCoun] = textWidth;
-                lineCoun++;
-                widthList.Add(0);
+                // One separator and one width for each line break.
+                for (int i = 0; i < strCoun - 1; i++)
+                {
+                    stringPos.Append("|");
+                    mLabel.text = strList[i];
+                    textWidth = mLabel.width;
+                    // This rewrites an entry that must already exist, so a text piece that wraps
+                    // before any emoticon skips it.
+                    widthList[lineCoun] = textWidth;
+                    lineCoun++;
+                    widthList.Add(0);
+                }
             }          
         }
         // Every wrapped line except the last is committed. The last stays open, so later emoticons

@@ -295,7 +295,7 @@ public class CEnhanceScrollView : MonoBehaviour {
         preCenterItem = curCenterItem;
         curCenterItem = selectItem;
         // An item right of centre moves the value down, sliding the curve left.
-        float centerXPos = xCurve.Evaluate(0.5f) * totalHorizontalWidth;
+        float centerXPos = xCurve.Evaluate(0.5f) * totalHorizontalWidth + xPositionOffSetValue;
         bool isNegative = false;
         if (selectItem.transform.localPosition.x > centerXPos)
         {

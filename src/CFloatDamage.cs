@@ -500,6 +500,7 @@ public class CFloatDamage : MonoBehaviour
         {
             m_tmpBloodData = mWaitList[0];
             mWaitList.RemoveAt(0);
+            m_waitCount = mWaitList.Count;
         }
         else//不满足复用
         {
@@ -524,11 +525,11 @@ public class CFloatDamage : MonoBehaviour
     {
         int count = mUsingList.Count;
         Entry ent;
-        // The labels of entries cleared here stay enabled and in place until GetEntry re-enables
-        // them for reuse.
+        // The labels of entries cleared here are disabled until GetEntry re-enables them for reuse.
         for (int i = 0; i < count; ++i)
         {
             ent = mUsingList[i];
+            ent.label.enabled = false;
             mUnused.Add(ent);
             m_BloodDataList.Add(ent.data);
             ent.reset();

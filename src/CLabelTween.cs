@@ -41,13 +41,13 @@ public class CLabelTween : MonoBehaviour
             float percent = m_count / duartion;
             // "f" formats with two decimals and the split keeps the integer part. For example, 5 →
             // "5.00" → "5".
-            string valueStr = Mathf.Floor((m_value - baseValue) * percent + baseValue).ToString("f").Split('.')[0];
+            string valueStr = Mathf.Floor((m_value - baseValue) * percent + baseValue).ToString("f", System.Globalization.CultureInfo.InvariantCulture).Split('.')[0];
             m_label.text = prefix + valueStr + suffix;
             m_count += Time.deltaTime;
         }
         else
         {
-            m_label.text = prefix + m_value.ToString("f").Split('.')[0] +suffix;
+            m_label.text = prefix + m_value.ToString("f", System.Globalization.CultureInfo.InvariantCulture).Split('.')[0] +suffix;
             StopTween();
         }
     }
@@ -60,7 +60,7 @@ public class CLabelTween : MonoBehaviour
         {
             // A non-empty targetValueStr overrides targetValue; a string that does not parse as a
             // float throws here.
-            m_value = float.Parse(targetValueStr);
+            m_value = float.Parse(targetValueStr, System.Globalization.CultureInfo.InvariantCulture);
         }
         else {
             m_value = targetValue;

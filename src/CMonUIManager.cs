@@ -201,15 +201,14 @@ public class CMonUIManager : ICViewBase
 		Transform[] childrenTFs = go.GetComponentsInChildren<Transform>( true );
 		for( int i = 0; i < childrenTFs.Length; ++i ){			
 			tf = childrenTFs[i];
-			// Only descendants whose names start with "ui_" are indexed, including inactive ones.
-			// When names repeat, the first one found wins.
-			if( tf.name.StartsWith("ui_") && subuiPool[tf.name]==null){
+			// The root and the descendants whose names start with "ui_" are indexed, including inactive
+			// ones. When names repeat, the first one found wins.
+			if( (tf.name.StartsWith("ui_") || tf == go.transform) && subuiPool[tf.name]==null){
 				subuiPool.Add(tf.name,tf.gameObject);
 			}
 		}
 		
-		// The root is looked up through its own pool, but it only resolves if the root itself is
-		// registered there. Otherwise the lookup falls back to the path under the UI root.
+		// The root is looked up through its own pool, where it is registered above.
 		showUI (data.m_strViewName, data.m_strViewName, data.m_strEventID);
 
         if (data.m_evtFunc != null)

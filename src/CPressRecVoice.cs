@@ -125,9 +125,9 @@ public class CPressRecVoice : MonoBehaviour
         {
             isSend = false;
             currentTime = pressTime;
-            // Reads touch 0 directly, so a press with no active touch, such as a mouse click,
-            // would make GetTouch throw.
-            firstTouchPos = Input.GetTouch(0).position;
+            // A press with no active touch, such as a mouse click, keeps the reset position.
+            if (Input.touchCount > 0)
+                firstTouchPos = Input.GetTouch(0).position;
         }
         else
         {

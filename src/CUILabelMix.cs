@@ -205,7 +205,7 @@ public class CUILabelMix : MonoBehaviour
     {
         HideUselessSprite();
         m_faceDataList.Clear();
-        // Hidden objects are dropped from the list, so later calls instantiate new ones.
+        // Hidden objects are destroyed and dropped from the list, so later calls instantiate new ones.
         m_faceObjList.Clear();
     }
 
@@ -214,6 +214,7 @@ public class CUILabelMix : MonoBehaviour
         for (int i = 0; i < m_faceObjList.Count; i++)
         {
             m_faceObjList[i].gameObject.SetActive(false);
+            Destroy(m_faceObjList[i]);
         }
     }
 
@@ -278,8 +279,7 @@ public class CUILabelMix : MonoBehaviour
                 {
                     if (start > mEnd) mEnd = start - spaceX;
                     start = w;
-                    // Symbols add the line height, not one, to the line count.
-                    enter += NGUIText.finalLineHeight;
+                    enter++;
                 }
                 else start += w;
 

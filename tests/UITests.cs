@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -69,6 +70,10 @@ ui:destoryUI('ui_testView', nil, 'VIEW_GONE')");
 		Assert.Equal("ALERT_SHOW//ui_alert_login,ALERT_CLOSE//ui_alert_login,VIEW_SHOW//ui_testView,VIEW_GONE//ui_testView", Events());
 		TestHost.Frames(1);
 		Assert.Null(Get("ui:getGameObject('ui_testView', 'ui_testView')"));
+		// a view named without the "ui_" prefix is found again: shown, and reused by the next create
+		Lua("ev = {} b1 = ui:createUIByResource('ui_alert_login', 'alert_b', 'Container_Alert', 'B_SHOW') b2 = ui:createUIByResource('ui_alert_login', 'alert_b', nil, 'B_SHOW')");
+		Assert.Same(Get("b1"), Get("b2"));
+		Assert.Equal("B_SHOW//alert_b,B_SHOW//alert_b", Events());
 	}
 
 	// A view created by Lua from its bundle; the fields a test sets before the next frame stand for the prefab's settings.
@@ -239,6 +244,18 @@ ui:destoryUI('ui_testView', nil, 'VIEW_GONE')");
 		Assert.Equal("7", t[1].GetComponent<UILabel>().text);
 		Assert.True(t[1].localPosition.z > 1);
 		Assert.Equal(0f, t[2].localPosition.z, 3);
+		// a burst fills the queue with spare records; the avatar leaves, and hits still come for it
+		string error = null;
+		Application.logMessageReceived += (m, s, type) => { if (type == LogType.Exception) error = m; };
+		Lua("f = CFloatDamage.GetInstance() f:Clear() for i = 1, 72 do f:Add('2', i, 0, '1') end");
+		TestHost.Frames(1);
+		Lua("f:Add('2', 1, 0, '1') f:Clear() for i = 1, 74 do f:Add('2', i, 0, '1') end");
+		CAvatarManager.getInstance().RemoveAvatar("2");
+		TestHost.Frames(1);
+		Lua("f:Add('2', 1, 0, '1') f:Add('2', 2, 0, '1')");
+		TestHost.Frames(75);
+		Assert.Null(error);
+		Assert.False(dmg.enabled);
 	}
 
 	[Fact]
@@ -261,7 +278,8 @@ ui:getComponent('ui_mix', 'ui_labels', 'CUILabelMix'):ApplyTurnMix()
 local chat = ui:getComponent('ui_chat', 'ui_labels', 'CChatManager')
 local out = ui:getComponent('ui_chatOut', 'ui_labels', 'UILabel')
 pos1 = chat:UpdateChatMsg('hello#$3#world', out, 200) text1 = out.text
-pos2 = chat:UpdateChatMsg('hello#$3#world', out, 100) text2 = out.text");
+pos2 = chat:UpdateChatMsg('hello#$3#world', out, 100) text2 = out.text
+pos3 = chat:UpdateChatMsg('ab#$3#cdefghijklmnopqrstuvwxyz#$4', out, 100)");
 		// 16 px font, 8 px glyphs: a 22 px face takes 3 filler commas; the second face wraps to line 2
 		Assert.Equal("hi[ffffff00],,,[-]abcdefghij[ffffff00],,,[-]", C<UILabel>("ui_mix").text);
 		var faces = Array.FindAll(C<UILabel>("ui_mix").GetComponentsInChildren<UISprite>(), f => f.gameObject.activeSelf);
@@ -271,10 +289,28 @@ pos2 = chat:UpdateChatMsg('hello#$3#world', out, 100) text2 = out.text");
 		Assert.Equal("hello[ffffff00]00000000[-]world", Get("text1"));
 		Assert.Equal("|32,-60,3|&40,96,8", Get("pos2"));
 		Assert.Equal("hello\n[ffffff00]00000000[-]worl\nd", Get("text2"));
-		TestHost.Frames(31);
-		Assert.Equal("x50%", C<UILabel>("ui_tween").text);
-		TestHost.Frames(35);
-		Assert.Equal("x100%", C<UILabel>("ui_tween").text);
+		// text after a face wrapping to three lines: a separator and a width for each line
+		Assert.Equal("48,0,3|||32,-180,4&96,96,80,64", Get("pos3"));
+		// an emoticon symbol that wraps counts one line; the faces of the last text are destroyed
+		var font = new GameObject("symbols").AddComponent<UIFont>();
+		font.symbols.Add(new BMSymbol { sequence = ":)", advance = 16 });
+		C<UILabel>("ui_mix").ambigiousFont = font;
+		Lua("local ui = CMonUIManager.getInstance() ui:getComponent('ui_mix', 'ui_labels', 'UILabel').text = 'abcdefghijk:)#5&' ui:getComponent('ui_mix', 'ui_labels', 'CUILabelMix'):ApplyTurnMix()");
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // a comma decimal separator
+		try
+		{
+			TestHost.Frames(31);
+			Assert.Equal("x50%", C<UILabel>("ui_tween").text);
+			TestHost.Frames(35);
+			Assert.Equal("x100%", C<UILabel>("ui_tween").text);
+			Lua("local tween = CMonUIManager.getInstance():getComponent('ui_tween', 'ui_labels', 'CLabelTween') tween.targetValueStr = '12.5' tween:PlayTween()");
+			TestHost.Frames(65);
+			Assert.Equal("x12%", C<UILabel>("ui_tween").text);
+		}
+		finally { CultureInfo.CurrentCulture = culture; }
+		var face = Assert.Single(C<UILabel>("ui_mix").GetComponentsInChildren<UISprite>());
+		Assert.Equal("proIcon_5 16,-32", face.spriteName + " " + face.transform.localPosition.x + "," + face.transform.localPosition.y);
 	}
 
 	static AnimationCurve Loop(AnimationCurve c)
@@ -339,6 +375,15 @@ pos2 = chat:UpdateChatMsg('hello#$3#world', out, 100) text2 = out.text");
 		Input.SetTouches();
 		at(300, -300, 0);
 		Assert.Equal("ITEM/k1/ui_item1,ITEM/k2/ui_item2,ITEM/k0/ui_item0,ITEM/k2/ui_item2", Events());
+		// with a horizontal offset, a tap on the item left of centre brings that item to the centre
+		sv.xPositionOffSetValue = 400;
+		Send("ui_item2", "OnDrag", new Vector2(10, 0));
+		Send("ui_item2", "OnPress", false);
+		TestHost.Frames(14);
+		at(700, 100, 400);
+		Send("ui_item1", "OnClick");
+		TestHost.Frames(14);
+		at(100, 400, 700);
 	}
 
 	[Fact]

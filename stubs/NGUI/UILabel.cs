@@ -53,6 +53,8 @@ public class UILabel : UIWidget
 		NGUIText.finalLineHeight = mFontSize + mSpacingY;
 		NGUIText.rectWidth = width;
 		NGUIText.dynamicFont = trueTypeFont;
+		NGUIText.bitmapFont = mFont as UIFont;
+		NGUIText.useSymbols = NGUIText.bitmapFont != null && NGUIText.bitmapFont.symbols.Count > 0 && NGUIText.encoding;
 	}
 
 	// Wraps at the label's width; false when the lines do not fit a label that keeps its height.
@@ -100,6 +102,7 @@ public static class NGUIText
 	public enum Alignment { Automatic, Left, Center, Right, Justified }
 
 	public static Font dynamicFont;
+	public static UIFont bitmapFont;
 	public static bool encoding = true;
 	public static bool useSymbols;
 	public static float fontScale = 1f;
@@ -125,9 +128,12 @@ public static class NGUIText
 		return (ch < 0x2E80 ? 0.5f : 1f) * fontSize * fontScale;
 	}
 
-	// Fonts here carry no symbol (emoticon) tables.
+	// The bitmap font's symbol (emoticon) whose sequence starts at index, or null.
 	public static BMSymbol GetSymbol(string text, int index, int textLength)
 	{
+		if (bitmapFont == null) return null;
+		foreach (BMSymbol s in bitmapFont.symbols)
+			if (index + s.sequence.Length <= textLength && string.CompareOrdinal(text, index, s.sequence, 0, s.sequence.Length) == 0) return s;
 		return null;
 	}
 
@@ -193,6 +199,7 @@ public static class NGUIText
 
 public class UIFont : MonoBehaviour
 {
+	public System.Collections.Generic.List<BMSymbol> symbols = new System.Collections.Generic.List<BMSymbol>();
 }
 
 public class BMSymbol
