@@ -309,7 +309,7 @@ pos3 = chat:UpdateChatMsg('ab#$3#cdefghijklmnopqrstuvwxyz#$4', out, 100)");
 			Assert.Equal("x12%", C<UILabel>("ui_tween").text);
 		}
 		finally { CultureInfo.CurrentCulture = culture; }
-		var face = Assert.Single(C<UILabel>("ui_mix").GetComponentsInChildren<UISprite>());
+		var face = Assert.Single(C<UILabel>("ui_mix").GetComponentsInChildren<UISprite>(true));
 		Assert.Equal("proIcon_5 16,-32", face.spriteName + " " + face.transform.localPosition.x + "," + face.transform.localPosition.y);
 	}
 
