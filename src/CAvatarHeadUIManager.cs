@@ -68,9 +68,12 @@ public class CAvatarHeadUIManager : MonoBehaviour
 	}
 
 	public void ClearAll(){
+		foreach(HeadData _hd in m_dicHeadData.Values) GameObject.Destroy(_hd.comp.gameObject);
+		foreach(HeadData _hd in m_listFreeHD) GameObject.Destroy(_hd.comp.gameObject);
 		m_dicHeadData.Clear();
 		m_listKey.Clear();
 		m_listFreeHD.Clear();
+		m_isSetSelfDepth = false;
 	}
 
 	[DoNotToLua]

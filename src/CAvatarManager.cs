@@ -511,6 +511,10 @@ public class CAvatarManager
         CAvatar ava = m_dicAvatar[myid];
         if (CCameraControl.GetInstance().IsFollow)
         {
+            // ClearMyself and ClearAllAvatarsImmediate drop the local player but keep the flag, so
+            // the queues still run; without the player there is no distance to check.
+            if (m_myselfAvatar == null)
+                return;
             float dis = CMathX.Distance3(m_myselfAvatar.moveMotion.moveTransform.position, ava.moveMotion.moveTransform.position);
             // In follow mode, a model is shown only within the camera's active distance, and its
             // head UI follows that.

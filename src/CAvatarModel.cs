@@ -85,8 +85,8 @@ public class CAvatarModel : MonoBehaviour {
                 }
                 // 默认放个空模型显示
                 CreateModel(1, "ui_avatar", m_avaModel);
-                // This dereferences m_avaModel even when the clone lookup returned null.
-                CAvatar[] cas = m_avaModel.GetComponentsInChildren<CAvatar>();
+                // Without a clone there is nothing to play.
+                CAvatar[] cas = m_avaModel != null ? m_avaModel.GetComponentsInChildren<CAvatar>() : new CAvatar[0];
                 if (cas.Length > 0) {
                     for (int i = 0; i < cas.Length; i++) {
                         if (cas[i].avatar.animation) {
@@ -151,15 +151,22 @@ public class CAvatarModel : MonoBehaviour {
 		CAssetInfo info = (CAssetInfo)pInfo;
 		GameObject model = (GameObject)info.data;
 		// The component may already be destroyed when the async load returns; the name checks drop
-		// results for assets replaced in the meantime.
+		// results for assets replaced in the meantime, and a second load of the same name replaces
+		// the first.
 		if (this && transform) {
 		    if (info.name == m_assetName) {
+		        if (m_avaModel) Destroy(m_avaModel);
 		        m_avaModel = model;
 		        CreateModel(1, "ui_avatar", m_avaModel);
 		    }
 		    else if (info.name == m_wingName) {
+		        if (m_wingModel) DestroyImmediate(m_wingModel);
 		        m_wingModel = model;
-		        CreateModel(2, m_wingName, m_wingModel);
+		        // A wing loaded before its body waits for it; CreateModel of the body attaches it.
+		        if (m_avaModel) CreateModel(2, m_wingName, m_wingModel);
+		    }
+		    else {
+		        Destroy(model);
 		    }
 		}
 	}
@@ -225,14 +232,14 @@ public class CAvatarModel : MonoBehaviour {
                 // Replays the action requested by Play before the model existed.
                 Play(action, m_ecall);
             }
-            else {
+            else if (pModel.animation) {
                 pModel.animation.Play();
             }
             if (pModel.animation) {
                 pModel.animation.wrapMode = WrapMode.Loop;
             }
         }
-        else {
+        else if (pModel.animation) {
             pModel.animation.Stop();
         }
 
@@ -245,7 +252,7 @@ public class CAvatarModel : MonoBehaviour {
                 break;
             case 2: //设置翅膀坐标信息
                 CAvatar av = m_avaModel.GetComponent<CAvatar>();
-                // Throws if the wing finishes loading before the body or the body has no CAvatar.
+                // Throws if the body has no CAvatar.
                 t.parent = av.wingTransform;
                 t.localEulerAngles = m_angle_wing;
                 break;
@@ -269,6 +276,9 @@ public class CAvatarModel : MonoBehaviour {
         UpdateModelAngle();
         // The layer is applied last so every child created above gets it too.
         Util.ChangeLayer(pModel, m_layerName);
+        if (pType == 1 && m_wingModel) {
+            CreateModel(2, m_wingName, m_wingModel);
+        }
     }
 
     /// <summary>

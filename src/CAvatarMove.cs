@@ -145,6 +145,7 @@ public class CAvatarMove {
 		m_currentDistance 	 = CMathX.Distance(moveTransform.position , m_vDirectionPos);
 		m_fAngleDesireY   = CMathX.GetEualrAngleFormDirection(m_vDirectionMove).y;
 		m_curState = State.Run;
+		m_PathList.Clear();
 		// Clearing isTurnto makes onUpdate rotate toward m_fAngleDesireY.
 		isTurnto = false;
 		m_stopDis = pDis;
@@ -192,6 +193,7 @@ public class CAvatarMove {
 		m_acceleration			 = pAcceleration;
 		m_jumpHorizontalSpeed 	 = pHorizSpeed;
 		m_callBack				 = pFunc;
+		m_callBackParam			 = null;
 		m_curState 				 = State.Jump;
 		m_PathList.Clear();
 		// The landing height is sampled from the map at the target x and z.

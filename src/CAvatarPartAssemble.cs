@@ -163,6 +163,8 @@ public class CAvatarPartAssemble : MonoBehaviour {
             }
 
             Material _tmpMat = (Material)_a[2];
+            // A weapon gets its own copy: the pooled material is shared by every avatar with it.
+            if (_tmpMat.name.IndexOf("weapon") > -1) _tmpMat = new Material(_tmpMat);
             m_materials.Add(_tmpMat);
 			
             // Weapon materials get the tint and power from the last weapon data set.

@@ -106,14 +106,14 @@ public class CInputMotion
 
     /// <summary>
     /// Shares ifClicked and time_buffer with DeviceInputDoubleDown, so calling both in one game
-    /// mixes their state. ifClicked is never cleared here, so once set any frame with a touch
-    /// returns true.
+    /// mixes their state. A second touch start within 0.3 seconds of the first returns true.
     /// </summary>
     public static bool TouchInputDoubleDown()
     {
         if (TouchInputDown() && !ifClicked)
         {
             ifClicked = true;
+            return false;
         }
         if (ifClicked)
         {
@@ -121,11 +121,13 @@ public class CInputMotion
             if (time_buffer > deadzoom_double_buffer)
             {
                 time_buffer = 0;
+                ifClicked = false;
                 return false;
             }
-            if (TouchInput())
+            if (TouchInputDown())
             {
                 time_buffer = 0;
+                ifClicked = false;
                 return true;
             }
         }

@@ -127,6 +127,9 @@ public class CJumpGlide : MonoBehaviour {
 		m_shotSpeed = pShotSpeed;
 		m_lineSpeed = pLineSpeed;
 		m_callBack = pCallBack;
+		// A glide cut short by reset() or by this call starts its curve or line anew.
+		m_isInitLine = false;
+		m_isInitCure = false;
 		enabled = true;
 		m_isStart = true;
 		// pType 1 means parabola; any other value means a straight line.

@@ -19,9 +19,8 @@ public class CMovePath : MonoBehaviour
         {
             GameObject cameraObj = CCameraControl.GetInstance().mainCamera.gameObject;
             m_instance = cameraObj.AddComponent<CMovePath>();
-            // NameToLayer returns a layer index, which is then used directly as the mask in casts
-            // and nav queries.
-            m_tmpMapMask = LayerMask.NameToLayer("Map");
+            // The Map layer as a bit mask for the terrain casts; nav queries pass -1, every nav mesh layer.
+            m_tmpMapMask = 1 << LayerMask.NameToLayer("Map");
         }
         return m_instance;
     }
@@ -58,7 +57,7 @@ public class CMovePath : MonoBehaviour
 	[DoNotToLua]
 	NavMeshPath GetMeshPath(Vector3 pStratPos,Vector3 pEndPos){
 		path.ClearCorners();
-        NavMesh.CalculatePath(pStratPos, pEndPos, m_tmpMapMask, path);
+        NavMesh.CalculatePath(pStratPos, pEndPos, -1, path);
 		return path;
 	}
 
@@ -80,7 +79,7 @@ public class CMovePath : MonoBehaviour
     public bool isCanMovePoint(Vector3 pStratPos, Vector3 pEndPos)
     {
         // Overwrites the shared path used by MovePath.
-        return NavMesh.CalculatePath(pStratPos, pEndPos, m_tmpMapMask, path);
+        return NavMesh.CalculatePath(pStratPos, pEndPos, -1, path);
     }
     #endregion
 

@@ -163,6 +163,15 @@ end";
 		Lua("mgr:ClearAvatars(true)");
 		Assert.Equal(new[] { "me" }, CAvatarManager.getInstance().m_dicAvatar.Keys);
 		Assert.Equal("PoolManager", o1.m_transform.parent.name);
+
+		// Without the player the static models' check waits, while the queues go on.
+		Lua("avatar('o5', 'ava_1001', 2, 2) mgr:CreateStaticAvatar('o5')");
+		Wait(() => CAvatarManager.getInstance().ExistCAvatar("o5"));
+		CAvatar me = Ava("me");
+		Lua("mgr:ClearMyself()");
+		TestHost.Frames(12);
+		Assert.Null(CAvatarManager.getInstance().GetMyself());
+		Assert.Equal("PoolManager", me.m_transform.parent.name);
 	}
 
 	[Fact]
