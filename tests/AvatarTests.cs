@@ -164,14 +164,16 @@ end";
 		Assert.Equal(new[] { "me" }, CAvatarManager.getInstance().m_dicAvatar.Keys);
 		Assert.Equal("PoolManager", o1.m_transform.parent.name);
 
-		// Without the player the static models' check waits, while the queues go on.
+		// Without the player the static models' check waits, while the queues and the camera go on.
 		Lua("avatar('o5', 'ava_1001', 2, 2) mgr:CreateStaticAvatar('o5')");
 		Wait(() => CAvatarManager.getInstance().ExistCAvatar("o5"));
 		CAvatar me = Ava("me");
-		Lua("mgr:ClearMyself()");
+		Lua("mgr:ClearMyself() cam:SetTargetTrans(mgr:GetCAvatar('o5').m_transform)");
 		TestHost.Frames(12);
-		Assert.Null(CAvatarManager.getInstance().GetMyself());
 		Assert.Equal("PoolManager", me.m_transform.parent.name);
+		Ava("o5").m_transform.position = new Vector3(7, 1.5f, 2);
+		TestHost.Frames(1);
+		Assert.Equal(7f, CCameraControl.GetInstance().mainCamera.transform.position.x, 3);
 	}
 
 	[Fact]
@@ -249,6 +251,12 @@ end";
 		Assert.Equal(new[] { "body_101", "weapon_201" }, Array.ConvertAll(smr.sharedMaterials, m => m.name));
 		Assert.Equal(Color.red, smr.sharedMaterials[1].GetColor("_Color"));
 		Assert.Equal(2f, smr.sharedMaterials[1].GetFloat("_FinalPower"));
+		// Another avatar's weapon of the same asset takes its own tint.
+		Lua("avatar('o1', 'ava_1001', 2, 0)");
+		var o1 = Loaded("o1").GetComponent<SkinnedMeshRenderer>();
+		Lua("mgr:GetCAvatar('o1'):InitPartAssembleScript() mgr:SetElementData(part('o1', 'weapon', '201', {r = 0, g = 0, b = 1, a = 1}))");
+		Assert.Equal(Color.blue, o1.sharedMaterials[0].GetColor("_Color"));
+		Assert.Equal(Color.red, smr.sharedMaterials[1].GetColor("_Color"));
 		Lua("mgr:GetMyself():ChangeColor({r = 0, g = 1, b = 0, a = 1}, 'body')");
 		Assert.Equal(Color.green, smr.sharedMaterials[0].GetColor("_Color"));
 	}
@@ -280,6 +288,37 @@ end");
 		Assert.Equal(150f, body.localEulerAngles.y, 2);
 		view.SendMessage("OnClick");
 		Assert.True(Has("event MODEL_CLICK"));
+	}
+
+	[Fact]
+	public void UiModelLoadsAgainWithoutBodyOrAnimation()
+	{
+		// The view's own load of its body is asked for again before it ends: one body comes of it.
+		Boot(@"
+function main()
+	CResourceManager.GetInstance():PermitLoad(true)
+	CMonUIManager.getInstance():createUI('ui_model', 'ui_model', 'Container_Main', 'MODEL_READY')
+end
+function onview(id, go)
+	if id == 'MODEL_READY' then model = go:GetComponent('CAvatarModel') model.assetName = 'ava_1001' end
+end");
+		Wait(() => (bool)Lua("return model ~= nil and model:HasCavatar()"));
+		TestHost.Frames(3);
+		var view = (GameObject)Lua("return views.MODEL_READY");
+		Assert.Single(view.GetComponentsInChildren<CAvatar>());
+		// A wing without animation.
+		Lua("model.wingName = 'wing_302'");
+		Wait(() => view.transform.Find("ui_avatar/bip_root/bip_spine/wing/wing_302") != null);
+		// No body and no avatar to copy: nothing is shown.
+		Lua("model.assetName = '' add('empty')");
+		Assert.True(Has("empty"));
+		Assert.False((bool)Lua("return model:HasCavatar()"));
+		// A wing loaded before its body goes on the body when it comes.
+		Lua("model.wingName = 'wing_301'");
+		Wait(() => GameObject.Find("wing_301") != null);
+		TestHost.Frames(1);
+		Lua("model.assetName = 'ava_1001'");
+		Assert.NotNull(view.transform.Find("ui_avatar/bip_root/bip_spine/wing/wing_301"));
 	}
 
 	[Fact]
@@ -329,6 +368,13 @@ end");
 		Assert.Same(other, hm.GetUIComp("o2"));
 		TestHost.Frames(1);
 		Assert.True(other.m_trans.position.x < 0);
+
+		// Clearing all plates removes them from the UI; the player's next plate is drawn on top again.
+		Assert.Equal(392, mine.m_lblName.depth);
+		Lua("CAvatarHeadUIManager.GetInstance():ClearAll() CAvatarHeadUIManager.GetInstance():AddHeadUI('me')");
+		TestHost.Frames(1);
+		Assert.True(mine == null && other == null);
+		Assert.Equal(392, hm.GetUIComp("me").m_lblName.depth);
 	}
 
 	[Fact]
@@ -361,6 +407,8 @@ end");
 		Lua("CPlayerMove.GetInstance():CalculatePath(mgr:GetMyself().m_transform.position, 0, function(uid) add('nopath ' .. uid) end)");
 		Assert.True(Has("nopath me"));
 		Assert.True((bool)Lua("return CMovePath.getInstance():isCanMovePoint({x = 0, y = 1.5, z = 0}, {x = 3, y = 1.5, z = 3})"));
+		Assert.True(CMovePath.getInstance().GetPointInTerrain(2, 3, out Vector3 onMap));
+		Near(new Vector3(2, 1.7f, 3), onMap);
 
 		Lua(@"local me = mgr:GetMyself()
 			glide = me.avatar:AddComponent('CJumpGlide')
@@ -371,6 +419,15 @@ end");
 		Wait(() => Has("glided"));
 		Near(new Vector3(0, 1.5f, 12), Ava("me").m_transform.position);
 		Assert.False(Ava("me").moveMotion.isGlide);
+
+		// A straight glide cut short; the next one heads for its own end point.
+		Lua("glide:Glide(mgr:GetMyself(), {x = 0, y = 1.5, z = 24}, -10, 10, 20, 2, nil)");
+		TestHost.Frames(3);
+		Lua("glide:reset() glide:Glide(mgr:GetMyself(), {x = 12, y = 1.5, z = 13}, -10, 10, 20, 2, function() add('glided2') end)");
+		TestHost.Frames(3);
+		Assert.Equal(13f, Ava("me").m_transform.position.z, 3);
+		Assert.Equal(1f, Ava("me").m_transform.position.x, 3);
+		Wait(() => Has("glided2"));
 	}
 
 	[Fact]
@@ -406,6 +463,17 @@ function onview(id, go) if id == 'JOY_READY' then CJoySystem.getInstance():Init(
 		Input.SetKey(KeyCode.W, true);
 		TestHost.Frames(1);
 		Assert.True((bool)Lua("return CInputMotion.DeviceKeyInputUp"));
+
+		// A tap held down is no double tap; a second tap soon after is.
+		string taps = "";
+		foreach (var phase in new TouchPhase?[] { TouchPhase.Began, TouchPhase.Stationary, null, TouchPhase.Began })
+		{
+			if (phase == null) Input.SetTouches(); else Input.SetTouches(new Touch(0, new Vector2(100, 200), phase.Value));
+			taps += Lua("return tostring(CInputMotion.TouchInputDoubleDown())") + " ";
+			TestHost.Frames(1);
+		}
+		Assert.Equal("false false false true ", taps);
+		Input.SetTouches();
 
 		// A touch start casts a ray from the main camera: the player in the middle of the screen stands on the hit.
 		object got = null;
