@@ -261,17 +261,20 @@ end";
 		Assert.Equal(Color.green, smr.sharedMaterials[0].GetColor("_Color"));
 	}
 
-	[Fact]
-	public void UiModelLoadsPlaysRotatesAndClicks()
-	{
-		Boot(@"
+	// The UI model view; "again" names a body asked for once more as soon as the view is there.
+	const string ModelView = @"
 function main()
 	CResourceManager.GetInstance():PermitLoad(true)
 	CMonUIManager.getInstance():createUI('ui_model', 'ui_model', 'Container_Main', 'MODEL_READY')
 end
 function onview(id, go)
-	if id == 'MODEL_READY' then model = go:GetComponent('CAvatarModel') end
-end");
+	if id == 'MODEL_READY' then model = go:GetComponent('CAvatarModel') if again then model.assetName = again end end
+end";
+
+	[Fact]
+	public void UiModelLoadsPlaysRotatesAndClicks()
+	{
+		Boot(ModelView);
 		Wait(() => (bool)Lua("return model ~= nil and model:HasCavatar()"));
 		Lua(@"model:Play('attack', function(n) add('played ' .. tostring(n)) end)
 			model.UpdateElement = part('', 'body', '101')
@@ -294,14 +297,7 @@ end");
 	public void UiModelLoadsAgainWithoutBodyOrAnimation()
 	{
 		// The view's own load of its body is asked for again before it ends: one body comes of it.
-		Boot(@"
-function main()
-	CResourceManager.GetInstance():PermitLoad(true)
-	CMonUIManager.getInstance():createUI('ui_model', 'ui_model', 'Container_Main', 'MODEL_READY')
-end
-function onview(id, go)
-	if id == 'MODEL_READY' then model = go:GetComponent('CAvatarModel') model.assetName = 'ava_1001' end
-end");
+		Boot(ModelView + "\nagain = 'ava_1001'");
 		Wait(() => (bool)Lua("return model ~= nil and model:HasCavatar()"));
 		TestHost.Frames(3);
 		var view = (GameObject)Lua("return views.MODEL_READY");
