@@ -18,6 +18,8 @@ public class CETimeScale : CEBase
 
     override public void Stop()
     {
+        // Stopped while running: the global time scale goes back to 1.
+        if (m_isStart && m_isPlay) Time.timeScale = 1.0f;
         base.Stop();
     }
 }

@@ -103,6 +103,7 @@ public class CEfxManager : MonoBehaviour
             Recycle(efx);
             Object obj = CPoolManager.GetInstance().GetBundleObj(pStrName);
             CPoolManager.GetInstance().CacheDontDestroyObj(pStrName, obj);            
+            while (--count > 0) Recycle(loadEffect(pStrName));
         }	
 	}
 
@@ -137,6 +138,7 @@ public class CEfxManager : MonoBehaviour
                 {
                     _reFx = _list[count];
                     _list.RemoveAt(count);
+                    if (!pForce) m_singleCount[pStrName]++;
                     break;
                 }
             }
@@ -173,12 +175,13 @@ public class CEfxManager : MonoBehaviour
 		{
 			m_useList.Remove(pcfxc);
 		}
+		m_lstOrder.Remove(pcfxc);
 		if (pcfxc.EfxOrder.isSkill)
 		{
 			m_curShowCount--;
 		}
 		m_unUseList[pcfxc.name].Add(pcfxc);
-		if (m_singleCount.ContainsKey(pcfxc.name))
+		if (!pcfxc.EfxOrder.isForce && m_singleCount.ContainsKey(pcfxc.name))
 		{
 			m_singleCount[pcfxc.name]--;
 		}

@@ -127,13 +127,14 @@ public class CResourceManager : MonoBehaviour
 		Object obj = m_poolMgr.FindObjectFromObjectPool(pAssetName);
 		if(obj != null)
 		{
-			GameObject pObj = GetObject(obj, isClone) as GameObject;
+			obj = GetObject(obj, isClone);
+			GameObject pObj = obj as GameObject;
 			if(pObj != null && pObj.activeSelf != isShow)
 			{
 				pObj.SetActive(isShow);
 			}
 			
-			return pObj;
+			return obj;
 		}
 		
 		string bundleName = pAssetName + ".asset";
@@ -207,6 +208,9 @@ public class CResourceManager : MonoBehaviour
 	{
 		// The first request's path and name stand in for every request grouped under that name.
 		CAssetInfo ainfo = list[0];
+		// Kept apart: ainfo is recycled in HandleWWWBundle and a callback may take it for another name.
+		string aName = ainfo.name;
+		bool loaded = false;
 		
 		if( ainfo==null || string.IsNullOrEmpty(ainfo.path) )
 		{
@@ -223,6 +227,7 @@ public class CResourceManager : MonoBehaviour
 				if( bundle )
 				{
 					HandleWWWBundle(bundle, list);
+					loaded = true;
 				}
 				else
 				{
@@ -238,14 +243,15 @@ public class CResourceManager : MonoBehaviour
 			www = null;
 		}
 		
-		// Runs on every path, failed loads included, so the slot and the name are freed; waiting
-		// callbacks on a failure are dropped without being called.
+		// Runs on every path, failed loads included, so the slot and the name are freed; after that
+		// each request waiting on a failed load gets its callback with no data.
 		m_queueCount--;
-		m_dicLoading.Remove(ainfo.name);
-		m_dicAllLoader.Remove(ainfo.name);
+		m_dicLoading.Remove(aName);
+		m_dicAllLoader.Remove(aName);
 		
 		yield return new WaitForEndOfFrame();
 		CheckAndLoadAsyn();
+		if( !loaded ) HandleWWWBundle(null, list);
 	}
 	
 	private void HandleWWWBundle(AssetBundle bundle, List<CAssetInfo> list )
@@ -257,12 +263,12 @@ public class CResourceManager : MonoBehaviour
 			info = list[i];
 			// Scenes and kept bundles get the bundle itself; component assets are loaded once,
 			// pooled and the bundle unloaded, and every later request in the list reuses that
-			// object.
+			// object. Without a bundle (a failed load) every request gets no data.
 			if( !info.isUnload || info.isTypeSce() )
 			{
 				info.data = bundle;
 			}
-			else if( info.isTypeCom() )
+			else if( info.isTypeCom() && (obj!=null || bundle) )
 			{
 				if( obj==null )
 				{
@@ -292,7 +298,7 @@ public class CResourceManager : MonoBehaviour
 
 	void CheckPreLoadEffect()
 	{
-		if( m_listPreLoadEffect.Count==0 )
+		if( m_listPreLoadEffect==null || m_listPreLoadEffect.Count==0 )
 		{
 			m_listPreLoadEffect = null;
 			return;

@@ -27,8 +27,10 @@ public class CSceneDepend : MonoBehaviour
         }
 
 		// count tracks textures still loading; the callback decrements it and clears the lists
-		// when it reaches zero.
-		count = 0;
+		// when it reaches zero. The loop holds one count itself, so a texture handed back at once
+		// from the pool can not clear the lists while the loop still reads them; when every
+		// texture comes back at once, the lists are kept.
+		count = 1;
         for (int i = 0; i < mListMaterial.Length; i ++)
         {
             material =  mListMaterial[i];
@@ -67,6 +69,7 @@ public class CSceneDepend : MonoBehaviour
                 }
             }   
         }
+        count--;
     }
 
     private void loadMapResoureCb(object obj)

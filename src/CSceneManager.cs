@@ -83,6 +83,8 @@ public class CSceneManager:MonoBehaviour
 		CAssetInfo info = (CAssetInfo)obj;
 		m_sceneBundle = (AssetBundle)info.data;
 		m_asyncOper = Application.LoadLevelAsync(info.name);
+		// A scene that can not be loaded (its bundle failed) ends the loading at once.
+		if(m_asyncOper == null) LoadLevelFinish();
 	}
 	
 	void LoadLevelFinish()
@@ -182,8 +184,8 @@ public class CSceneManager:MonoBehaviour
 		Vector3 orgPos = CAvatarManager.getInstance().GetMyself().transform.position;
 		orgPos.y = GetMapY(orgPos.x, orgPos.z);
 		tarPos.y = GetMapY(tarPos.x, tarPos.z);
-		// The area mask passed here is the Map layer index, not a shifted mask.
-		bool flag = NavMesh.CalculatePath(orgPos, tarPos, LayerMask.NameToLayer("Map"), path);
+		// Nav mesh areas are not layers: every walkable area is searched.
+		bool flag = NavMesh.CalculatePath(orgPos, tarPos, NavMesh.AllAreas, path);
 		ArrayList elem = new ArrayList();
 		for(int i=0; i<path.corners.Length-1; i++)
 		{

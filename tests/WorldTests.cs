@@ -72,11 +72,30 @@ function permit() CResourceManager.GetInstance():PermitLoad(true) end");
 		rm.LoadAsyn("ui_box", cb, CResourceManager.priority.importance, null, false);
 		Assert.Same(pooled, got[2]);
 
-		// A missing bundle drops its request without holding up the next; the name prefix picks the asset type.
+		// A missing bundle answers its request with no data without holding up the next; the name prefix picks the asset type.
 		rm.LoadAsyn("ui_none", cb);
 		rm.LoadAsyn("texture_ground", cb);
-		Assert.True(TestHost.Until(() => got.Count == 4, 2));
+		Assert.True(TestHost.Until(() => got.Count == 5, 2));
 		Assert.Equal("texture_ground", Assert.IsType<Texture2D>(got[3]).name);
+		Assert.Null(got[4]);
+		// A pooled texture is served again by a synchronous load.
+		Assert.Same(CPoolManager.GetInstance().GetBundleObj("texture_ground"), rm.LoadSync("texture_ground", false));
+	}
+
+	[Fact]
+	public void SharedBundleLoadFreesItsName()
+	{
+		Start("function main() CResourceManager.GetInstance():PermitLoad(true) end");
+		var rm = CResourceManager.GetInstance();
+		var got = new List<Object>();
+		EVENT_ELEMENT cb = o => got.Add(((CAssetInfo)o).data);
+		// Two wait for one kept bundle, each asking for another asset on its answer; the bundle then loads again.
+		rm.LoadAsyn("ui_box", o => { cb(o); rm.LoadAsyn("texture_ground", cb); }, CResourceManager.priority.importance, null, true, false);
+		rm.LoadAsyn("ui_box", o => { cb(o); rm.LoadAsyn("texture_fx", cb); }, CResourceManager.priority.importance, null, true, false);
+		Assert.True(TestHost.Until(() => got.Count == 4, 2));
+		rm.LoadAsyn("ui_box", cb, CResourceManager.priority.importance, null, true, false);
+		Assert.True(TestHost.Until(() => got.Count == 5, 2));
+		Assert.IsType<AssetBundle>(got[4]);
 	}
 
 	[Fact]
@@ -88,6 +107,7 @@ function main()
 	progress = {}
 	CSceneManager.GetInstance():LoadAsyncScene('sce_test', function(p) progress[#progress + 1] = p end)
 end
+function load(n) CSceneManager.GetInstance():LoadAsyncScene(n, function(p) end) end
 function role() CSceneManager.GetInstance():LoadCreateRoleSce('sce_role', function(p) role_p = p end) end");
 		var sm = CSceneManager.GetInstance();
 		Assert.True(sm.IsLoading);
@@ -121,6 +141,18 @@ function role() CSceneManager.GetInstance():LoadCreateRoleSce('sce_role', functi
 		Assert.Equal(true, ways["ret"]);
 		Assert.Equal(new Vector3(10, 2.95f, 4), (Vector3)ways[3]);
 		Assert.Null(ways[4]);
+
+		// Again, with the textures pooled: every material gets its texture.
+		m.CallFunction("load", "sce_test");
+		CSceneDepend dep2 = null;
+		Assert.True(TestHost.Until(() => (dep2 = GameObject.Find("sce_test/ground")?.GetComponent<CSceneDepend>()) != null && dep2 != dep, 2));
+		var mats = dep2.mListMaterial;
+		TestHost.Frames(1);
+		Assert.Equal("texture_fx", mats[1].GetTexture("_MainTex").name);
+		// A scene whose bundle is missing ends its loading and gives the clicks back.
+		m.CallFunction("load", "sce_none");
+		Assert.True(TestHost.Until(() => !sm.IsLoading, 2));
+		Assert.True(COnClick.getInstance().enabled);
 
 		// A built-in scene by name, its progress to Lua too.
 		Engine.RegisterScene("sce_role", () => new GameObject("role_stage"));
@@ -243,7 +275,8 @@ function play(fx)
 	o.callback = function(p) started = p end
 	CEfxManager.getInstance():Play(fx)
 end
-function byKey() return CEfxManager.getInstance():getEfxByKey('hit') end");
+function byKey() return CEfxManager.getInstance():getEfxByKey('hit') end
+function back(fx) fx:Recycle() end");
 		TestHost.Frames(2);
 		var pm = CPoolManager.GetInstance();
 		Assert.True(pm.HasBundle("texture_fx"));
@@ -293,6 +326,13 @@ function byKey() return CEfxManager.getInstance():getEfxByKey('hit') end");
 		Assert.False(fx.gameObject.activeSelf);
 		Assert.Null(m.CallFunctionByName("byKey", null));
 		Assert.Same(fx, m.CallFunctionByName("get", null));
+
+		// Taken back while it slows time, it gives the normal time scale back.
+		m.CallFunction("play", fx);
+		TestHost.Frames(30);
+		Assert.True(Time.timeScale < 1);
+		m.CallFunction("back", fx);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -305,7 +345,9 @@ function shadow(on)
 	local bs = CBeastShadowManager.getInstance()
 	if on then bs:PlayRoleEffect('u1', 'efx_hit', 0.2) else bs:RomoveEffectById('u1') end
 end
-function flush() CEfxManager.getInstance():clearAllEfxBuff() end");
+function flush() CEfxManager.getInstance():clearAllEfxBuff() end
+function later(fx) fx.EfxOrder.delay = 0.1 CEfxManager.getInstance():Play(fx) fx:Recycle() end
+function cycle(n) for i = 1, n do local fx = get(false) CEfxManager.getInstance():Play(fx) fx:Recycle() end end");
 		// At most 3 unforced requests of one effect; a forced one is always served.
 		var got = Enumerable.Range(0, 4).Select(i => m.CallFunctionByName("get", false)).ToList();
 		Assert.Equal(3, got.OfType<CEController>().Distinct().Count());
@@ -331,6 +373,16 @@ function flush() CEfxManager.getInstance():clearAllEfxBuff() end");
 		m.CallFunction("flush");
 		TestHost.Frames(1);
 		Assert.Equal(0, pool.childCount);
+
+		// A delayed effect taken back before its start stays in the pool; ones served from the pool count toward the cap too.
+		var fx = (CEController)m.CallFunctionByName("get", false);
+		m.CallFunction("later", fx);
+		TestHost.Frames(20);
+		Assert.Same(pool, fx.transform.parent);
+		Assert.False(fx.gameObject.activeSelf);
+		m.CallFunction("cycle", 2);
+		got = Enumerable.Range(0, 4).Select(i => m.CallFunctionByName("get", false)).ToList();
+		Assert.Null(got[3]);
 	}
 
 	[Fact]
