@@ -19,7 +19,7 @@ public class CMovePath : MonoBehaviour
         {
             GameObject cameraObj = CCameraControl.GetInstance().mainCamera.gameObject;
             m_instance = cameraObj.AddComponent<CMovePath>();
-            // The Map layer as a bit mask for the terrain casts; nav queries pass -1, every nav mesh layer.
+            // The Map layer as a bit mask for the terrain casts; nav queries search every nav mesh area.
             m_tmpMapMask = 1 << LayerMask.NameToLayer("Map");
         }
         return m_instance;
@@ -57,7 +57,7 @@ public class CMovePath : MonoBehaviour
 	[DoNotToLua]
 	NavMeshPath GetMeshPath(Vector3 pStratPos,Vector3 pEndPos){
 		path.ClearCorners();
-        NavMesh.CalculatePath(pStratPos, pEndPos, -1, path);
+        NavMesh.CalculatePath(pStratPos, pEndPos, NavMesh.AllAreas, path);
 		return path;
 	}
 
@@ -79,7 +79,7 @@ public class CMovePath : MonoBehaviour
     public bool isCanMovePoint(Vector3 pStratPos, Vector3 pEndPos)
     {
         // Overwrites the shared path used by MovePath.
-        return NavMesh.CalculatePath(pStratPos, pEndPos, -1, path);
+        return NavMesh.CalculatePath(pStratPos, pEndPos, NavMesh.AllAreas, path);
     }
     #endregion
 

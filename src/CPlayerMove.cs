@@ -29,7 +29,7 @@ public class CPlayerMove : MonoBehaviour
 	}
 
 	void Init(){
-		m_mapMask    = -1; // every nav mesh layer: they are not the render layers, so not "Map"
+		m_mapMask    = NavMesh.AllAreas; // nav mesh areas are not the render layers, so not "Map"
 		m_pathSend   = new List<Vector3>();
 		m_pathMove   = new List<Vector3>();
 		m_navMeshPath = new NavMeshPath();

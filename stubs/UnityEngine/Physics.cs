@@ -182,8 +182,10 @@ namespace UnityEngine
 	public static partial class NavMesh
 	{
 		public const int AllAreas = -1;
+		// The flat world is one Walkable area (area 0): a mask without it finds no path.
 		public static bool CalculatePath(Vector3 source, Vector3 target, int areaMask, NavMeshPath path)
 		{
+			if ((areaMask & 1) == 0) { path.ClearCorners(); return false; }
 			path.m_corners = source == target ? new[] { source } : new[] { source, target };
 			path.status = NavMeshPathStatus.PathComplete;
 			return true;
