@@ -119,7 +119,8 @@ public class CHTTPDownloadManager : MonoBehaviour
 
 	private void GetLengthBack(HTTPRequest requ, HTTPResponse resp)
 	{
-		if (resp!=null)
+		totalLength = 0;
+		if (resp!=null && resp.Headers.ContainsKey("content-length"))
 		{
 		totalLength = long.Parse(resp.Headers["content-length"][0]);
 		}
@@ -135,11 +136,18 @@ public class CHTTPDownloadManager : MonoBehaviour
 	
     private void OnDownloadHandler(HTTPRequest requ, HTTPResponse resp)
     {
-        if ( requ.State == HTTPRequestStates.Processing || requ.State == HTTPRequestStates.Finished )
+        if ( (requ.State == HTTPRequestStates.Processing || requ.State == HTTPRequestStates.Finished) && (resp.StatusCode < 400 || resp.StatusCode == 416) )
 		{
 			List<byte[]> fragments = resp.GetStreamedFragments();
+			// The server sent the whole file instead of the range: the file starts again.
+			if ( resp.StatusCode == 200 && m_position > 0 )
+			{
+				m_position = 0;
+				File.Delete(m_loadingData.savePath);
+			}
 
-			if ( fragments != null && fragments.Count > 0 )
+			// Only a 200 or 206 body belongs to the file; a 416 means the file is already whole.
+			if ( fragments != null && fragments.Count > 0 && resp.StatusCode < 300 )
 			{
 				using ( FileStream fs = new FileStream(m_loadingData.savePath, FileMode.Append) )
 				{

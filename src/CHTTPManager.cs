@@ -28,7 +28,14 @@ public class CHTTPManager : MonoBehaviour
                 DB.LogError("HTTP Request Fail. State: "+request.State+", reSendTime: "+reSendTime+", URL: "+url);
 				if(reSendTime-- > 0)
 					request.Send();
-				
+				else
+				{
+					// No reply after the last resend: the callers get null.
+					if(finishFunc != null)
+						finishFunc(null);
+					if(strEvent != null)
+						CLuaManager.getInstance().CallLuaFunc(strEvent, null);
+				}
             }
 
         });
@@ -43,11 +50,11 @@ public class CHTTPManager : MonoBehaviour
     {
         if (str != null)
         {
-            str += "&" + key + "=" + value;
+            str += "&" + key + "=" + WWW.EscapeURL(value);
         }
         else
         {
-            str = "?" + key + "=" + value;
+            str = "?" + key + "=" + WWW.EscapeURL(value);
         }
         return str;
     }

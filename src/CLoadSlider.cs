@@ -170,9 +170,10 @@ public class CLoadSlider
         //判断是否是Texture
         WWW www = obj as WWW;
         if (www == null) return;
-        if (www.texture != null)
+        Texture2D texture = www.texture;
+        if (texture != null)
         {
-            m_textrues.Add(www.texture);
+            m_textrues.Add(texture);
             DB.Log("LoadTextureFinish(); texture url: " + www.url);
         }
         // The texture stays in the list; only the WWW request is disposed here.

@@ -54,8 +54,8 @@ public class CLoginManager
 		string strFilePath = string.Empty;
 		string strFileName = "login.jpg";
 		strFilePath = GlobalPath.PATH_STREAMINGASSETS + "/" + strFileName;
-		// The callback can run after Destroy has cleared m_instance. GetGo then still reads m_uiGo
-		// through this captured instance.
+		// The callback can run after Destroy has cleared m_instance; the destroyed m_uiGo is then not
+		// read.
 		CResourceManager.GetInstance().LoadAsynReturnWWW(strFilePath, delegate(object data) {
 			WWW www = (WWW) data;
             if (www == null)
@@ -65,7 +65,7 @@ public class CLoginManager
             }
 			// The texture is handed to CLoadSlider even when it is not shown on trans_bg below.
 			CLoadSlider.Instance ().LoginTT = www.texture;
-            GameObject ui_trans_bg = GetGo("trans_bg");
+            GameObject ui_trans_bg = m_uiGo != null ? GetGo("trans_bg") : null;
             if (ui_trans_bg != null)
             {
                 UITexture ut = ui_trans_bg.GetComponent<UITexture>();

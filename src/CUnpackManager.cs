@@ -258,8 +258,8 @@ public class CUnpackManager : MonoBehaviour
         if (m_data.finishFunc != null)
             m_data.finishFunc(m_data);
 
-        // Starts the next queued job, if any; m_unpacking is already false so new requests start
-        // straight away.
-        NextUnpack();
+        // Starts the next queued job, if any, unless finishFunc has already started a new one.
+        if (!m_unpacking)
+            NextUnpack();
     }
 }

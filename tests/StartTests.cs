@@ -386,4 +386,70 @@ end";
 		Assert.Equal((1, 1, 1), (Count("Main Camera"), Count("UI Root"), Count("PoolEffect")));
 		Assert.Equal("version: 1. 1. 0", Text("UI Root/Container_Mask/ui_trans/trans_ver"));
 	}
+
+	// A finish function that starts an unpack while another waits: each zip goes to its own folder, one at a time.
+	[Fact]
+	public void UnpackStartedByAFinishFunctionRunsBeforeTheWaitingOne()
+	{
+		Prepare(Data, Zone("pkg"), Script(@"local function z(n, f) CUnpackManager.GetInstance():UnpackZip('" + P("") + @"' .. n .. '.zip', '" + P("") + @"' .. n .. '/', f, true, true, true) end
+	local function f(n) return function() done = (done or '') .. n end end
+	z('a', function() z('c', f('c')) f('a')() end)
+	z('b', f('b'))"));
+		foreach (string n in new[] { "a", "b", "c" })
+			using (var zip = ZipFile.Open(P(n + ".zip"), ZipArchiveMode.Create))
+			using (var w = new StreamWriter(zip.CreateEntry("x.txt").Open())) w.Write(n);
+		Application.LoadLevel("Main");
+		Assert.True(TestHost.Until(() => L("done") is string d && d.Length == 3), Log);
+		Assert.Equal("acb", L("done"));
+		foreach (string n in new[] { "a", "b", "c" })
+			Assert.Equal((n, false), (File.ReadAllText(P(n + "/x.txt")), File.Exists(P(n + ".zip"))));
+	}
+
+	// The first package request is closed unanswered; the image's HEAD has no length, its first GET answers an error
+	// page and later ones the whole image whatever the range: the start goes on and the image is whole. A Lua request to
+	// no server ends with nil after its resends.
+	[Fact]
+	public void FailedRequestsAndErrorPagesEndAndLeaveWholeFiles()
+	{
+		var server = new TcpListener(IPAddress.Loopback, 0);
+		server.Start();
+		new System.Threading.Thread(() => { try { Serve(server); } catch (Exception) { } }) { IsBackground = true }.Start();
+		Prepare(Files, Areas("zone", Entry("a", "http://" + server.LocalEndpoint + "/")), Script(@"function HandleEvent(id, body) event = id .. tostring(body) end
+	CHTTPManager.GetHTTPLua('http://127.0.0.1:1/', function(b) reply = tostring(b) end)
+	CHTTPManager.GetHTTPLua('http://127.0.0.1:1/', 'E_DEAD')"));
+		Directory.CreateDirectory(P("loading_img"));
+		File.WriteAllText(P("loading_img/1.jpg"), "whole");
+		try
+		{
+			Application.LoadLevel("Main");
+			Assert.True(TestHost.Until(() => GD("loadingTTNames") != null && L("reply and event") != null, 20), Log);
+			Assert.Equal("whole image", File.ReadAllText(P("loading_img/1.jpg")));
+			Assert.Equal(("nil", "E_DEADnil"), (L("reply"), L("event")));
+			Assert.Contains("Check firstPublish fail", Log);
+		}
+		finally { server.Stop(); }
+	}
+
+	static void Serve(TcpListener server)
+	{
+		for (int gets = 0; ; )
+		{
+			using TcpClient client = server.AcceptTcpClient();
+			var reader = new StreamReader(client.GetStream());
+			string[] line = reader.ReadLine().Split(' ');
+			string h, path = line[1].Split('?')[0];
+			int length = 0;
+			while ((h = reader.ReadLine()) != "")
+				if (h.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(h.Substring(15));
+			reader.Read(new char[length], 0, length);
+			if (path.EndsWith("first_package/")) continue;
+			bool image = path == "/demo/loading_img/1.jpg", head = line[0] == "HEAD";
+			string body = path.EndsWith("game_code") ? "demo" : path.EndsWith("/server/load") ? "{\"status\":\"0\",\"hotfix\":\"0\"}"
+				: path == "/loading/" ? "1" : image && !head && ++gets > 1 ? "whole image" : null;
+			string status = body != null || image && head ? "200 OK" : "404 Not Found";
+			body = body ?? "not found";
+			client.GetStream().Write(System.Text.Encoding.UTF8.GetBytes("HTTP/1.1 " + status + "\r\nConnection: close\r\n"
+				+ (head ? "\r\n" : "Content-Length: " + body.Length + "\r\n\r\n" + body)));
+		}
+	}
 }
