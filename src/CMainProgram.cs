@@ -183,7 +183,7 @@ public class CMainProgram : MonoBehaviour
 				// ignored through the shared flag.
 				CHTTPManager.GetHTTP(areaValue[2].ToString(), 
 				                     new global::EVENT_ELEMENT(delegate(object data) {
-					if(first == false)
+					if(first == false && data != null)
 					{
 						GlobalPath.areaSelect = areaValue[0].ToString();
 						GlobalPath.m_api = areaValue[2].ToString();
@@ -215,8 +215,8 @@ public class CMainProgram : MonoBehaviour
 	private void GetGameName()
 	{
 		CHTTPManager.GetHTTP(GlobalPath.GameNameURL(), new EVENT_ELEMENT(delegate(object data) {
-			// A reply of "0" means failure and start-up goes no further.
-			if ((string)data == "0") {
+			// A reply of "0", or none, means failure and start-up goes no further.
+			if ((string)data == "0" || data == null) {
 				DB.LogError("GetHTTP(); Game Name Fail.");
 			}else{
 				GlobalPath.SetGameName((string)data);
@@ -240,6 +240,10 @@ public class CMainProgram : MonoBehaviour
             // The reply must be JSON with a "status" key; "hotfix" is optional and only the value
             // "0" turns hotfixing off.
             Dictionary<string,object> gamePackageInfoDic = BestHTTP.JSON.Json.Decode(GlobalPath.packageInfo) as Dictionary<string,object>;
+            if (gamePackageInfoDic == null) {
+                DB.LogError("GetHTTP(); Package Info Fail.");
+                return;
+            }
             
             if (gamePackageInfoDic.ContainsKey("hotfix") && gamePackageInfoDic["hotfix"].ToString() == "0")
             {

@@ -441,6 +441,12 @@ end";
 			Assert.Contains("Check firstPublish fail", Log);
 		}
 		finally { server.Stop(); }
+
+		// An api that never answers: after its resends the start stops at the game name, without an error.
+		Prepare(Files, Areas("zone", Entry("a", "http://127.0.0.1:1/")), serve: false);
+		Application.LoadLevel("Main");
+		Assert.True(TestHost.Until(() => Log.Contains("Game Name Fail"), 20), Log);
+		Assert.DoesNotContain("NullReferenceException", Log);
 	}
 
 	static void Serve(TcpListener server)
