@@ -187,7 +187,8 @@ public class CMonUIManager : ICViewBase
 		}else{
 			DB.LogError("Can not find the ui parent : " + data.m_strParentName);
 			// If no parent is found, the view is not registered or shown and evtFunc is not
-			// called, but the object stays in the scene.
+			// called; the object is destroyed, as nothing could reach it.
+			GameObject.Destroy(go);
 			return;
 		}
 		
