@@ -121,7 +121,7 @@ public class CLoginManager
 		if (strTransTxt != string.Empty) {
 			go = GetGo ("trans_txt");
 			if( go != null )	{
-                UILabel lblTT = go.GetComponent<UILabel>() as UILabel;
+                UILabel lblTT = go.GetComponent<UILabel>();
                 // When platform_macro is 9 in a non-release build, the label is always blanked
                 // whatever text is passed.
                 if (GlobalPath.platform_macro == 9 && !GlobalPath.isRelease)
@@ -141,7 +141,7 @@ public class CLoginManager
         go = GetGo("trans_txt");
         if (go != null)
         {
-            UILabel lblTT = go.GetComponent<UILabel>() as UILabel;
+            UILabel lblTT = go.GetComponent<UILabel>();
             if (GlobalPath.platform_macro == 9 && !GlobalPath.isRelease)
             {
                 lblTT.text = string.Empty;

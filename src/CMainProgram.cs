@@ -43,7 +43,7 @@ public class CMainProgram : MonoBehaviour
 		// The resolution is adjusted before anything else reads the screen size.
 		SetResolution();
 		m_instance = this ;
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Application.targetFrameRate = GlobalPath.frameLimit;
 		//Allpy Setting
 		GameData.getInstance();
