@@ -182,7 +182,7 @@ public class CMainProgram : MonoBehaviour
 				// Every area is requested at once; the first reply wins and later replies are
 				// ignored through the shared flag.
 				CHTTPManager.GetHTTP(areaValue[2].ToString(), 
-				                     new global::EVENT_ELEMENT(delegate(object data) {
+				                     new EVENT_ELEMENT(delegate(object data) {
 					if(first == false && data != null)
 					{
 						GlobalPath.areaSelect = areaValue[0].ToString();
