@@ -124,7 +124,7 @@ public class CLoginManager
                 UILabel lblTT = go.GetComponent<UILabel>();
                 // When platform_macro is 9 in a non-release build, the label is always blanked
                 // whatever text is passed.
-                if (GlobalPath.platform_macro == 9 && !GlobalPath.isRelease)
+                if (GlobalPath.platform_macro == (int)GlobalPath.PLATFORM.PLAT_IOS && !GlobalPath.isRelease)
                 {
                     lblTT.text = string.Empty;
                 }
@@ -142,7 +142,7 @@ public class CLoginManager
         if (go != null)
         {
             UILabel lblTT = go.GetComponent<UILabel>();
-            if (GlobalPath.platform_macro == 9 && !GlobalPath.isRelease)
+            if (GlobalPath.platform_macro == (int)GlobalPath.PLATFORM.PLAT_IOS && !GlobalPath.isRelease)
             {
                 lblTT.text = string.Empty;
             }

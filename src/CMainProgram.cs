@@ -269,7 +269,7 @@ public class CMainProgram : MonoBehaviour
 	private void StartSDK()
 	{
 		// Platform 5 skips SDK, first-release and hotfix checks entirely.
-		if (GlobalPath.platform_macro == 5) {
+		if (GlobalPath.platform_macro == (int)GlobalPath.PLATFORM.PLAT_WIN) {
 			StartGame();
 		} else {
 			SDKCallback.getInstance();//init call back_child
