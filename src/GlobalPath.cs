@@ -373,9 +373,7 @@ public class GlobalPath
         uint plat = GetPlatType();
         string auditVersion = GameData.getInstance().GetLocalValue(GameData.key_auditVersion);
 
-        int pack_type = package_type;
-
-        switch (pack_type)
+        switch (package_type)
         {
             // Internal builds always ask with plat 3 and audit version "0", whatever platform they
             // run on.
