@@ -72,10 +72,10 @@ public class CFirstPublishManager : MonoBehaviour {
 		string fileName = "first_publish.zip";
 		string savePath = GlobalPath.AssetRoot + fileName;
 
-		String tmpHotfixVersion = GameData.getInstance().GetLocalValue(GameData.key_firstPublish);        
+		String firstPublishVS = GameData.getInstance().GetLocalValue(GameData.key_firstPublish);        
 		int ver=0;
-		if (!string.IsNullOrEmpty (tmpHotfixVersion))
-        ver = int.Parse(tmpHotfixVersion);
+		if (!string.IsNullOrEmpty (firstPublishVS))
+        ver = int.Parse(firstPublishVS);
 
 		if (ver == 1)
 		{

@@ -119,14 +119,14 @@ public class GameData  {
 
     private Dictionary<string, object> ReadFileByLocal()
     {
-        string byteArray = File.ReadAllText(GlobalPath.PATH_LOCAL_DATA_GAME);
-        if(byteArray == null)
+        string text = File.ReadAllText(GlobalPath.PATH_LOCAL_DATA_GAME);
+        if(text == null)
         {
             Debug.LogError("Read Local File Fail. Path is: "+GlobalPath.PATH_LOCAL_DATA_GAME);
             return null;
         }
 
-        return Json.Decode(byteArray) as Dictionary<string, object>;
+        return Json.Decode(text) as Dictionary<string, object>;
     }
 
     private void WriteFile()
