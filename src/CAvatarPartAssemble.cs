@@ -146,8 +146,8 @@ public class CAvatarPartAssemble : MonoBehaviour {
             CAvatarPartMeshInfo partData = (CAvatarPartMeshInfo)CPoolManager.GetInstance().
                                                                             GetDontDestroyObj(v.Value);
             ArrayList _a = GetPartDatas(partData);
-            List<CombineInstance> _tempCom = (List<CombineInstance>)_a[0];
-            string[] _tempBone = (string[])_a[1];
+            List<CombineInstance> _tempCom = (List<CombineInstance>)_a[T_cbi];
+            string[] _tempBone = (string[])_a[T_bone];
 
             for (int i = 0; i < _tempCom.Count; i++) {
                 m_combines.Add(_tempCom[i]);
@@ -162,7 +162,7 @@ public class CAvatarPartAssemble : MonoBehaviour {
                 }
             }
 
-            Material _tmpMat = (Material)_a[2];
+            Material _tmpMat = (Material)_a[T_mat];
             // A weapon gets its own copy: the pooled material is shared by every avatar with it.
             if (_tmpMat.name.IndexOf("weapon") > -1) _tmpMat = new Material(_tmpMat);
             m_materials.Add(_tmpMat);
