@@ -165,7 +165,7 @@ public class CInputMotion
         {
             if (UnityEngine.Input.touchCount > 0)
             {
-                return (Vector3)UnityEngine.Input.touches[0].position;
+                return UnityEngine.Input.touches[0].position;
             }
             else
                 return Vector3.zero;
@@ -192,7 +192,7 @@ public class CInputMotion
     public static Vector3 DeviceDeltaPosition()
     {
         if (UnityEngine.Input.touchCount == 1)
-            return (Vector3)UnityEngine.Input.touches[0].deltaPosition;
+            return UnityEngine.Input.touches[0].deltaPosition;
 
         return Vector3.zero;
     }
@@ -205,7 +205,7 @@ public class CInputMotion
         get
         {
             if (UnityEngine.Input.touchCount == 1)
-                return (Vector3)UnityEngine.Input.touches[0].position;
+                return UnityEngine.Input.touches[0].position;
             return Vector3.zero;
         }
     }
