@@ -16,7 +16,7 @@ public class CPlayerMove : MonoBehaviour
 	Vector3						          m_targetPos;   //移动目标
 	Vector2						          m_nextPos;	//下一个点
 	Vector2						          m_tarPos;   //目标点
-	int                                m_mapMask;
+	int                                m_areaMask;
 	int                                distance; //路径节点间隔每隔一定距离插入一个节点
 
 	public static CPlayerMove GetInstance(){
@@ -29,7 +29,7 @@ public class CPlayerMove : MonoBehaviour
 	}
 
 	void Init(){
-		m_mapMask    = NavMesh.AllAreas; // nav mesh areas are not the render layers, so not "Map"
+		m_areaMask   = NavMesh.AllAreas; // nav mesh areas are not the render layers, so not "Map"
 		m_pathSend   = new List<Vector3>();
 		m_pathMove   = new List<Vector3>();
 		m_navMeshPath = new NavMeshPath();
@@ -132,7 +132,7 @@ public class CPlayerMove : MonoBehaviour
 	void UpdatePath(Vector3 pStratPos,Vector3 pEndPos){
 		m_pathMove.Clear();
 		m_navMeshPath.ClearCorners();
-        NavMesh.CalculatePath(pStratPos, pEndPos, m_mapMask, m_navMeshPath);
+        NavMesh.CalculatePath(pStratPos, pEndPos, m_areaMask, m_navMeshPath);
 		for(int i = 0;i < m_navMeshPath.corners.Length;i++){
 			m_pathMove.Add(m_navMeshPath.corners[i]);
 		}
