@@ -15,8 +15,8 @@ public class GizmosTools  {
 		// i counts degrees. Running 0 to 360 inclusive gives 360 segments that close the circle,
 		// and at i=90 the point is center+(radius,0,0).
 		for (int i = 0; i <= 360; i++) {
-			_x = radius * Mathf.Sin(0.0174532923847f * i);
-			_y = radius * Mathf.Cos(0.0174532923847f * i);
+			_x = radius * Mathf.Sin(Mathf.Deg2Rad * i);
+			_y = radius * Mathf.Cos(Mathf.Deg2Rad * i);
 			_tempLoc = center + new Vector3(_x, 0, _y);
 			Gizmos.DrawLine(_firstLoc, _tempLoc);
 			_firstLoc = _tempLoc;
@@ -58,8 +58,8 @@ public class GizmosTools  {
 		// one. The jumps at 181 and 361 between the two centres draw the straight sides, and i
 		// runs to 361 to close back at the top.
 		for (int i = 0; i <= 361; i++) {
-			_x = radius * Mathf.Sin(0.0174532923847f * i);
-			_y = radius * Mathf.Cos(0.0174532923847f * i);
+			_x = radius * Mathf.Sin(Mathf.Deg2Rad * i);
+			_y = radius * Mathf.Cos(Mathf.Deg2Rad * i);
 			if(i > 180 && i < 361){
 				_tempLoc = _downCenter + new Vector3(0, _x, _y);
 			}else{
@@ -76,8 +76,8 @@ public class GizmosTools  {
 		_firstLoc = new Vector3(radius,0,0) + _upCenter;
 		_tempLoc = Vector3.zero + _upCenter;
 		for (int i = 0; i <= 361; i++) {
-			_x = radius * Mathf.Sin(0.0174532923847f * i);
-			_y = radius * Mathf.Cos(0.0174532923847f * i);
+			_x = radius * Mathf.Sin(Mathf.Deg2Rad * i);
+			_y = radius * Mathf.Cos(Mathf.Deg2Rad * i);
 			if(i > 180 && i < 361){
 				_tempLoc = _downCenter + new Vector3(_y, _x, 0);
 			}else{
