@@ -237,9 +237,9 @@ public class CUILabelMix : MonoBehaviour
 
             for (int i = 0; i < maxLength; ++i)
             {
-                int textLength = pText[i];
+                int ch = pText[i];
 
-                if (textLength == '\n')
+                if (ch == '\n')
                 {
                     // Tracks the widest line so far; only the current line's width is returned.
                     if (start > mEnd) mEnd = start;
@@ -247,13 +247,13 @@ public class CUILabelMix : MonoBehaviour
                     enter++;
                     continue;
                 }
-                if (textLength < ' ') continue;
+                if (ch < ' ') continue;
 
                 BMSymbol sym = NGUIText.useSymbols ? NGUIText.GetSymbol(pText, i, maxLength) : null;
 
                 if (sym == null)
                 {
-                    float gw = NGUIText.GetGlyphWidth(textLength, prev);
+                    float gw = NGUIText.GetGlyphWidth(ch, prev);
 
                     if (gw != 0f)
                     {
@@ -268,7 +268,7 @@ public class CUILabelMix : MonoBehaviour
                         }
                         else start += gw;
 
-                        prev = textLength;
+                        prev = ch;
                     }
                     continue;
                 }
