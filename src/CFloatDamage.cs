@@ -266,7 +266,7 @@ public class CFloatDamage : MonoBehaviour
         }
     }
 
-    private CFloatDamage.Entry GetEntry()
+    private Entry GetEntry()
     {
         Entry ent;
         // The newest returned entry is reused first; its label was disabled on return.
