@@ -78,7 +78,7 @@ public class CSoundsManager : MonoBehaviour {
 			{	
 				removeSound(_info.name);
 			}
-			GameObject pLabel = (GameObject)(object)_info.data;
+			GameObject pLabel = (GameObject)_info.data;
 			if (pLabel != null)
 			{
 				SoundPlayer pSP = pLabel.GetComponent<SoundPlayer>();
@@ -179,7 +179,7 @@ public class CSoundsManager : MonoBehaviour {
 	//停止当前场景的所有声音
 	public void StopAll(){
 		foreach(string _key in m_dicAudio.Keys){
-			SoundPlayer sp = (SoundPlayer)m_dicAudio[_key];
+			SoundPlayer sp = m_dicAudio[_key];
 			if(sp!=null){
 				sp.stop();
 			}
@@ -194,7 +194,7 @@ public class CSoundsManager : MonoBehaviour {
 			if(m_curBGMusic!=null && _key==m_curBGMusic.clipName){
 				continue;
 			}
-			SoundPlayer sp = (SoundPlayer)m_dicAudio[_key];
+			SoundPlayer sp = m_dicAudio[_key];
 			if(sp!=null){
 				sp.stop();
 			}
