@@ -134,8 +134,7 @@ public class CSoundsManager : MonoBehaviour {
 	{
 		if(m_dicAudio.ContainsKey(_name))
 		{
-			SoundPlayer _sp = m_dicAudio[_name];
-			return _sp;
+			return m_dicAudio[_name];
 		}
 		return null;
 	}
