@@ -78,10 +78,10 @@ public class CSoundsManager : MonoBehaviour {
 			{	
 				removeSound(_info.name);
 			}
-			GameObject pLabel = (GameObject)_info.data;
-			if (pLabel != null)
+			GameObject pSoundObj = (GameObject)_info.data;
+			if (pSoundObj != null)
 			{
-				SoundPlayer pSP = pLabel.GetComponent<SoundPlayer>();
+				SoundPlayer pSP = pSoundObj.GetComponent<SoundPlayer>();
                 // Players without a clip are neither cached nor played, so the next playSound for
                 // that name loads it again.
                 if (pSP != null && pSP.audioSource.clip !=null)
