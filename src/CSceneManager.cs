@@ -185,7 +185,7 @@ public class CSceneManager:MonoBehaviour
 		orgPos.y = GetMapY(orgPos.x, orgPos.z);
 		tarPos.y = GetMapY(tarPos.x, tarPos.z);
 		// Nav mesh areas are not layers: every walkable area is searched.
-		bool flag = NavMesh.CalculatePath(orgPos, tarPos, NavMesh.AllAreas, path);
+		bool hasPath = NavMesh.CalculatePath(orgPos, tarPos, NavMesh.AllAreas, path);
 		ArrayList elem = new ArrayList();
 		for(int i=0; i<path.corners.Length-1; i++)
 		{
@@ -209,7 +209,7 @@ public class CSceneManager:MonoBehaviour
 		// a path was found.
 		for(int i=0; i<elem.Count; i++) pLuaTable[i+1] = elem[i];
 
-		pLuaTable["ret"] = flag;
+		pLuaTable["ret"] = hasPath;
 		return pLuaTable;
 	}
 	
