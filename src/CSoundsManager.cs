@@ -78,10 +78,10 @@ public class CSoundsManager : MonoBehaviour {
 			{	
 				removeSound(_info.name);
 			}
-			GameObject pLabel = (GameObject)(object)_info.data;
-			if (pLabel != null)
+			GameObject pSoundObj = (GameObject)_info.data;
+			if (pSoundObj != null)
 			{
-				SoundPlayer pSP = pLabel.GetComponent<SoundPlayer>();
+				SoundPlayer pSP = pSoundObj.GetComponent<SoundPlayer>();
                 // Players without a clip are neither cached nor played, so the next playSound for
                 // that name loads it again.
                 if (pSP != null && pSP.audioSource.clip !=null)
@@ -134,8 +134,7 @@ public class CSoundsManager : MonoBehaviour {
 	{
 		if(m_dicAudio.ContainsKey(_name))
 		{
-			SoundPlayer _sp = m_dicAudio[_name];
-			return _sp;
+			return m_dicAudio[_name];
 		}
 		return null;
 	}
@@ -179,7 +178,7 @@ public class CSoundsManager : MonoBehaviour {
 	//停止当前场景的所有声音
 	public void StopAll(){
 		foreach(string _key in m_dicAudio.Keys){
-			SoundPlayer sp = (SoundPlayer)m_dicAudio[_key];
+			SoundPlayer sp = m_dicAudio[_key];
 			if(sp!=null){
 				sp.stop();
 			}
@@ -194,7 +193,7 @@ public class CSoundsManager : MonoBehaviour {
 			if(m_curBGMusic!=null && _key==m_curBGMusic.clipName){
 				continue;
 			}
-			SoundPlayer sp = (SoundPlayer)m_dicAudio[_key];
+			SoundPlayer sp = m_dicAudio[_key];
 			if(sp!=null){
 				sp.stop();
 			}
