@@ -172,11 +172,11 @@ public class GlobalPath
         {
             switch (platform_macro)
             {
-                case (int)global::GlobalPath.PLATFORM.PLAT_WIN:
+                case (int)PLATFORM.PLAT_WIN:
 					return "windows";
-                case (int)global::GlobalPath.PLATFORM.PLAT_IOS:
+                case (int)PLATFORM.PLAT_IOS:
                     return "ios";
-                case (int)global::GlobalPath.PLATFORM.PLAT_AND:
+                case (int)PLATFORM.PLAT_AND:
                     return "android";
                 default:
                     return "windows";
@@ -319,27 +319,27 @@ public class GlobalPath
             String tSite = string.Empty;
             switch (package_type)
             {
-                case (int)global::GlobalPath.PACKAGE_TYPE.INT_N:
-                    if (platform_macro == (int)global::GlobalPath.PLATFORM.PLAT_WIN)
+                case (int)PACKAGE_TYPE.INT_N:
+                    if (platform_macro == (int)PLATFORM.PLAT_WIN)
                     {
                         tSite = "w";
                     }
-                    else if (platform_macro == (int)global::GlobalPath.PLATFORM.PLAT_AND)
+                    else if (platform_macro == (int)PLATFORM.PLAT_AND)
                     {
                         tSite = "a";
                     }
-                    else if (platform_macro == (int)global::GlobalPath.PLATFORM.PLAT_IOS)
+                    else if (platform_macro == (int)PLATFORM.PLAT_IOS)
                     {
                         tSite = "i";
                     }
                     break;
-                case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+                case (int)PACKAGE_TYPE.AND:
                     tSite = "a";
                     break;
-                case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
+                case (int)PACKAGE_TYPE.IOS_L:
                     tSite = "i";
                     break;
-                case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+                case (int)PACKAGE_TYPE.IOS_P:
                     tSite = "y";
                     break;
             }
@@ -377,7 +377,7 @@ public class GlobalPath
         {
             // Internal builds always ask with plat 3 and audit version "0", whatever platform they
             // run on.
-            case (int)global::GlobalPath.PACKAGE_TYPE.INT_N:
+            case (int)PACKAGE_TYPE.INT_N:
                 {
                     plat = 3;
                     auditVersion = "0";
@@ -409,33 +409,33 @@ public class GlobalPath
         uint plat = 3u;
         switch (package_type)
         {
-            case (int)global::GlobalPath.PACKAGE_TYPE.INT_N:
+            case (int)PACKAGE_TYPE.INT_N:
                 {
-                    if (platform_macro == (int)global::GlobalPath.PLATFORM.PLAT_WIN)
+                    if (platform_macro == (int)PLATFORM.PLAT_WIN)
                     {
                         plat = 3u;
                     }
-                    else if (platform_macro == (int)global::GlobalPath.PLATFORM.PLAT_AND)
+                    else if (platform_macro == (int)PLATFORM.PLAT_AND)
                     {
                         plat = 0u;
                     }
-                    else if (platform_macro == (int)global::GlobalPath.PLATFORM.PLAT_IOS)
+                    else if (platform_macro == (int)PLATFORM.PLAT_IOS)
                     {
                         plat = 1u;
                     }
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+            case (int)PACKAGE_TYPE.AND:
                 {
                     plat = 0u;
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
+            case (int)PACKAGE_TYPE.IOS_L:
                 {
                     plat = 1u;
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+            case (int)PACKAGE_TYPE.IOS_P:
                 {
                     plat = 2u;
                 }
@@ -459,17 +459,17 @@ public class GlobalPath
 
         switch (package_type)
         {
-            case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+            case (int)PACKAGE_TYPE.AND:
                 {
                     link = "serversa";
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
+            case (int)PACKAGE_TYPE.IOS_L:
                 {
                     link = "serversi";
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+            case (int)PACKAGE_TYPE.IOS_P:
                 {
                     link = "serversy";
                 }
@@ -494,17 +494,17 @@ public class GlobalPath
 
         switch (package_type)
         {
-            case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+            case (int)PACKAGE_TYPE.AND:
                 {
                     link = "serversa_role";
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
+            case (int)PACKAGE_TYPE.IOS_L:
                 {
                     link = "serversi_role";
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+            case (int)PACKAGE_TYPE.IOS_P:
                 {
                     // Both ios package types use the same role link here, unlike ServerDetailLink.
                     link = "serversi_role";
@@ -530,13 +530,13 @@ public class GlobalPath
 
         switch (package_type)
         {
-            case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+            case (int)PACKAGE_TYPE.AND:
                 {
                     link = "serversa_recom";
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+            case (int)PACKAGE_TYPE.IOS_L:
+            case (int)PACKAGE_TYPE.IOS_P:
                 {
                     link = "serversi_recom";
                 }
@@ -559,7 +559,7 @@ public class GlobalPath
         string na = m_data + "game_api/game_api_login_notice";
         int plat = 1;
         // Only IOS_L sends t=2; every other package type, IOS_P included, sends t=1.
-        if (package_type == (int)global::GlobalPath.PACKAGE_TYPE.IOS_L)
+        if (package_type == (int)PACKAGE_TYPE.IOS_L)
         {
             plat = 2;
         }
@@ -598,13 +598,13 @@ public class GlobalPath
         string deviceID = null;
         switch (package_type)
         {
-            case (int)global::GlobalPath.PACKAGE_TYPE.INT_N:
+            case (int)PACKAGE_TYPE.INT_N:
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+            case (int)PACKAGE_TYPE.AND:
                 deviceID = PhoneInfo.Instance.GetDeviceID();
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
-			case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+            case (int)PACKAGE_TYPE.IOS_L:
+			case (int)PACKAGE_TYPE.IOS_P:
                 deviceID = PhoneInfo.Instance.GetDeviceID();
                 break;
         }
@@ -621,22 +621,22 @@ public class GlobalPath
 		uint plat = 3u;
         switch (package_type)
         {
-            case (int)global::GlobalPath.PACKAGE_TYPE.INT_N:
+            case (int)PACKAGE_TYPE.INT_N:
 				{
 					plat = 3u;
 				}
 				break;
-			case (int)global::GlobalPath.PACKAGE_TYPE.AND:
+			case (int)PACKAGE_TYPE.AND:
 				{
 					plat = 0u;
 				}
 				break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_L:
+            case (int)PACKAGE_TYPE.IOS_L:
                 {
                     plat = 1u;
                 }
                 break;
-            case (int)global::GlobalPath.PACKAGE_TYPE.IOS_P:
+            case (int)PACKAGE_TYPE.IOS_P:
                 {
                     plat = 2u;
                 }
@@ -660,7 +660,7 @@ public class GlobalPath
     {
         get
         {
-            if (package_type == (int)global::GlobalPath.PACKAGE_TYPE.INT_N)
+            if (package_type == (int)PACKAGE_TYPE.INT_N)
                 return true;
             return false;
         }
