@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Scene;
 using System;
-using System.Collections.Generic;
 using Welrovo.Util ;
 [System.Serializable]
 [SLua.CustomLuaClass]
